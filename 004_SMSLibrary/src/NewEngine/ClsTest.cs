@@ -17,9 +17,7 @@ using NewEngine.DataBase;
 using NewEngine.SendingSMSList;
 using NewEngine.SendNo;
 using NewEngine.ReportPending;
-using NewEngine.SendingSingleSMS;
 using NewEngine.PausingSMS;
-using NewEngine.SpeedPresentBytes;
 
 namespace NewEngine
 {
@@ -146,6 +144,12 @@ namespace NewEngine
         public static bool SendingSMS = false;
         #endregion
 
+        public clsTest()
+        {
+            mainObj.getSpeed += new delegate11(mainObj_getSpeed);
+            mainObj.GetTotalSms_Bytes += new delegate11(mainObj_GetTotalSms_Bytes);
+        }
+
         #region Connect Port At Start/stop
 
         /// <summary>
@@ -219,6 +223,10 @@ namespace NewEngine
                     ser.MessageProcessed += new MessageProcessedEventHandler(ser_MessageProcessed);
 
                     ser.DeviceDisconnected += new DisConnectedEventHandler(Device_DeviceDisconnected);
+
+                    ser.StartSendSMS += new StartSendEventHandler(Device_StartSendSMS);
+
+                    ser.EndSendSMS += new EndSendEventHandler(Device_EndSendSMS);
 
                     service.Add(ser);
 
@@ -826,6 +834,8 @@ namespace NewEngine
 
             SendingSMS = true;
 
+            RunningListCount = 0;
+
             FinishedCount = 0;
 
             CService.TotalSentMessages = 0;
@@ -849,6 +859,8 @@ namespace NewEngine
 
                     BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(backgroundWorker3_DoWork), null, null);
                     bgwrSendListSMS.RunWorkerAsync(objParam);
+
+                    RunningListCount++;
                 }
 
                 Thread.Sleep(1000);

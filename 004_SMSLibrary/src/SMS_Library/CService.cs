@@ -594,6 +594,8 @@ namespace SMS_Library {
                                         return;
                                     }
 
+                                    if (StartSendSMS != null)
+                                        StartSendSMS(this, new StartSendEventArgs(serialDriver.portName, outmsg.PersonName, outmsg.recipient, DateTime.Now, outmsg.text, strTypeOfReport));
                                     // if it's not multipart message
                                     if (!(outmsg.IsBig()))
                                     {
@@ -637,7 +639,7 @@ namespace SMS_Library {
                                     }
                                     else
                                     {
-                                        // build the pdu of every part of the multipart message
+                                        // send every part of the multipart message
                                         int part = 1;
                                         while (part <= outmsg.GetNoOfParts())
                                         {
@@ -681,6 +683,7 @@ namespace SMS_Library {
                                                 int fld_len = (2 + smscLen) / 2;
                                                 len -= (fld_len + 1);
                                             }
+                                            refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
                                             part++;
                                         }
                                         // Each multipart message gets the next reference. The
@@ -688,6 +691,8 @@ namespace SMS_Library {
                                         outMpRefNo++;
                                         outMpRefNo %= 65536;
                                     }
+                                    if (EndSendSMS != null)
+                                        EndSendSMS(this, new EndSendEventArgs(outmsg.text));
                                     bool isSend = false;
                                     if (refNo >= 0)
                                     {
@@ -809,6 +814,8 @@ namespace SMS_Library {
                         {
                             countSent++;
                             outmsg = messageList[sendIndex]; refNo = -1;
+                            if (StartSendSMS != null)
+                                StartSendSMS(this, new StartSendEventArgs(serialDriver.portName, outmsg.PersonName, outmsg.recipient, DateTime.Now, outmsg.text, strTypeOfReport));
                             // if it's not multipart message
                             if (!(outmsg.IsBig()))
                             {
@@ -914,6 +921,8 @@ namespace SMS_Library {
                                 outMpRefNo++;
                                 outMpRefNo %= 65536;
                             }
+                            if (EndSendSMS != null)
+                                EndSendSMS(this, new EndSendEventArgs(outmsg.text));
                             bool isSend = false;
                             if (refNo >= 0)
                             {
@@ -1035,6 +1044,8 @@ namespace SMS_Library {
                                     objPendingManager.DeletePendingMessage(LatestPendingIDToDeleteWhenResume);
                             }
 
+                            if (StartSendSMS != null)
+                                StartSendSMS(this, new StartSendEventArgs(serialDriver.portName, o.PersonName, o.recipient, DateTime.Now, o.text, strTypeOfReport));
                             // if it's not multipart message
                             if (!(o.IsBig()))
                             {
@@ -1134,6 +1145,8 @@ namespace SMS_Library {
                                 outMpRefNo++;
                                 outMpRefNo %= 65536;
                             }
+                            if (EndSendSMS != null)
+                                EndSendSMS(this, new EndSendEventArgs(o.text));
                             bool bl = false;
                             if (refNo >= 0) {
                                 o.refNo = refNo;

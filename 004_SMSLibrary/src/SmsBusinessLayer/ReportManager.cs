@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Reflection;
 using System.IO;
+using NewEngine;
 
 namespace SmsBusinessLayer
 {

@@ -27,11 +27,11 @@ namespace NewEngine.SendNo
        
        }
        object[] obj = new object[1];
-       string connectionstring = "Data Source=.\\sqlexpress;initial Catalog=NewBroadCaster;Integrated Security=true";
+       string connectionstring = clsDBUtility.ConnectionString;
        public void SaveSendNo(DataTable dtSendNo)
        {
            obj[0] = dtSendNo;
-           BackgroundWorker  backgroundWorker1 = Workers1.Instance.GetNewWorker(false, true, backgroundWorker1_DoWork, null, null);
+           BackgroundWorker  backgroundWorker1 = clsWorker.Instance.GetNewWorker(false, true, backgroundWorker1_DoWork, null, null);
            backgroundWorker1.RunWorkerAsync(obj);
        }
        void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)

@@ -1,0 +1,9 @@
+namespace NewEngine
+{
+    /// <summary>
+    /// clsTest creates one and calls nothing on it.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

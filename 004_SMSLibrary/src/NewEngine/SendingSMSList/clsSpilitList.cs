@@ -1,0 +1,9 @@
+namespace NewEngine.SendingSMSList
+{
+    /// <summary>
+    /// clsTest creates one and calls nothing on it.
+    /// </summary>
+    public class clsSpilitList
+    {
+    }
+}
