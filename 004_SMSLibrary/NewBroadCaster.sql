@@ -173,3 +173,30 @@ GO
 CREATE PROCEDURE Select_BlockedNumberByMobileNo @MobileNo nvarchar(50) AS
 SELECT MobileNo FROM BlockedNumber WHERE MobileNo = @MobileNo
 GO
+CREATE PROCEDURE Select_ToolTip AS
+SELECT ToolTip, DateTime, Type FROM ToolTip ORDER BY Id
+GO
+CREATE PROCEDURE Select_StatusSend AS
+SELECT StatusSend FROM StatusSend ORDER BY Id
+GO
+CREATE PROCEDURE Select_Log AS
+SELECT DateTime, Method, Message FROM Log ORDER BY Id
+GO
+CREATE PROCEDURE Select_ConnectionStatus AS
+SELECT ConnectionStatus FROM ConnectionStatus ORDER BY Id
+GO
+CREATE PROCEDURE Select_SentCount AS
+SELECT SentCount FROM SentCount
+GO
+CREATE PROCEDURE Select_FailedCount AS
+SELECT FailedCount FROM FailedCount
+GO
+CREATE PROCEDURE Select_ScheduleReport AS
+SELECT PortName, PersonName, DateTime, Message, MobileNo, Status, Type, GroupName, ScheduleName, FlashSMS FROM ScheduleReport ORDER BY Id
+GO
+CREATE PROCEDURE Select_Pending AS
+SELECT PendingDetailID, PendingID, MobileNo, Message, PersonName, PortName, DateTime, GroupName, Type FROM Pending ORDER BY PendingDetailID
+GO
+CREATE PROCEDURE Select_Speed AS
+SELECT (SELECT MAX(Speed) FROM Speed) AS Speed, (SELECT MAX(SpeedMinute) FROM SpeedMinute) AS SpeedMinute, (SELECT MAX(SpeedHour) FROM SpeedHour) AS SpeedHour, (SELECT MAX(PresentBytes) FROM SpeedPresentBytes) AS PresentBytes, (SELECT MAX(TotalSend) FROM SpeedTotalSend) AS TotalSend
+GO

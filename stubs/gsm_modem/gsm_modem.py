@@ -5,7 +5,7 @@ It makes a pseudo-terminal, links it at --port (Mono opens it as a serial port w
 ptyshim.so, built from ptyshim.c, is preloaded: LD_PRELOAD=.../ptyshim.so mono ...), and
 answers GSM 07.05/07.07 AT commands as a modem would: it registers on the network, reports a
 manufacturer, model, serial number, battery and signal, takes SMS-SUBMIT PDUs with +CMGS and
-gives each a reference (+CMS ERROR for the numbers listed in --refuse), and keeps an inbox of
+gives each a reference after --delay seconds (+CMS ERROR for the numbers listed in --refuse), and keeps an inbox of
 received PDUs (loaded from --inbox, one hex PDU a line) for +CMGL and +CMGD. Each message it
 is sent is decoded and written to --log as a JSON line: number, text and flash; the parts of a
 long message are joined first.
@@ -18,6 +18,7 @@ import os
 import re
 import select
 import sys
+import time
 import tty
 
 BASIC = ("@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\x1bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?"
@@ -115,6 +116,7 @@ class Modem:
 
     def submit(self, pdu):
         number, text, flash, concat = decode_submit(pdu)
+        time.sleep(self.args.delay)
         if number in self.refused:
             return "+CMS ERROR: 21"
         self.ref = (self.ref + 1) % 256
@@ -170,6 +172,7 @@ def main():
     ap.add_argument("--serial", default="356938035643809")
     ap.add_argument("--battery", type=int, default=80)
     ap.add_argument("--signal", type=int, default=20)
+    ap.add_argument("--delay", type=float, default=0.2, help="seconds the network takes for each message")
     args = ap.parse_args()
     master, slave = os.openpty()
     tty.setraw(slave)

@@ -249,8 +249,7 @@ class Reader:
         if t == 0x6D:
             return struct.unpack("<d" if n == 8 else "<f", raw)[0]
         if t == 0x6F:
-            days, ticks = struct.unpack("<iI", raw) if n == 8 else struct.unpack("<HH", raw)
-            ticks = ticks * 300 / 300 if n == 8 else ticks * 60 * 300
+            days, ticks = struct.unpack("<iI", raw)
             return EPOCH + datetime.timedelta(days=days, seconds=ticks / 300)
         return raw
 
@@ -338,7 +337,7 @@ class Handler(socketserver.BaseRequestHandler):
     def procedure_params(self, db, proc):
         names = ["PARAMETER_NAME", "PARAMETER_TYPE", "MANAGED_DATA_TYPE", "CHARACTER_MAXIMUM_LENGTH"]
         types = ["nvarchar(128)", "smallint", "smallint", "int"]
-        rows = []
+        rows = [("@RETURN_VALUE", 4, MANAGED["int"], None)] if proc.split(".")[-1].strip("[]").lower() in db.procs else []
         for p, t in db.procs.get(proc.split(".")[-1].strip("[]").lower(), ([], []))[0]:
             size = t[t.find("(") + 1:-1] if "(" in t else None
             rows.append(("@" + p, 1, MANAGED[base_type(t)], None if size is None else -1 if size == "max" else int(size)))

@@ -43,9 +43,14 @@ namespace SMS_Library
                 port.Close();
         }
 
+        /// <summary>
+        /// Drops what is left unread first (answers to other writers of the port, such as
+        /// clsTest's liveness probe), so that GetResponse reads the answer to this command.
+        /// </summary>
         public void Send(string s)
         {
             log.Log(CLogger.LogLevel.LOG_INFO, "TX: " + s.Trim());
+            port.DiscardInBuffer();
             port.Write(s);
         }
 

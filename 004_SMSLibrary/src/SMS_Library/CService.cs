@@ -579,7 +579,7 @@ namespace SMS_Library {
                                     outmsg = message; refNo = -1;
                                     if (IsPaused)
                                     {
-                                        SavePending(sendIndex, messageList, PendingID);
+                                        SavePending(messageList.IndexOf(message), messageList, PendingID);
                                         WaitUntilResume();
                                         if (LatestPendingIDToDeleteWhenResume > 0)
                                             objPendingManager.DeletePendingMessage(LatestPendingIDToDeleteWhenResume);
