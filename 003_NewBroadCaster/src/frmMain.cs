@@ -7,8 +7,6 @@ using System.Data.OleDb;
 using System.ServiceProcess;
 using System.Timers;
 using Microsoft.VisualBasic;
-using Microsoft.Office.Interop;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace NewBroadCaster 
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Ascend.Windows.Forms;
+using NewEngine;
 using DriveInfoEx;
 namespace NewBroadCaster
 {
@@ -48,7 +48,7 @@ namespace NewBroadCaster
                 // The key lookup runs in a worker. Its Completed handler goes on to the status
                 // check when a key exists, or else to collecting hardware details and the software
                 // key.
-                Workers.Instance.GetNewWorker(true, true, CheckAvailabilityOfKey_Dowork,
+                clsWorker.Instance.GetNewWorker(true, true, CheckAvailabilityOfKey_Dowork,
                     null, CheckAvailabilityOfKey_Completed).RunWorkerAsync();
             }
             catch (Exception ex)
@@ -73,13 +73,13 @@ namespace NewBroadCaster
 
             if (KeyExist)
             {
-                Workers.Instance.GetNewWorker(true, true, CheckStatus_Dowork,
+                clsWorker.Instance.GetNewWorker(true, true, CheckStatus_Dowork,
          null, CheckStatus_Completed).RunWorkerAsync();
 
             }
             else
             {
-                Workers.Instance.GetNewWorker(true, true, GetHardWareConfig_Dowork,
+                clsWorker.Instance.GetNewWorker(true, true, GetHardWareConfig_Dowork,
        null, GetHardWareConfig_Completed).RunWorkerAsync();
             }
         }
@@ -211,7 +211,7 @@ namespace NewBroadCaster
                 ObjLk[1] = txtlicencekeybox2.Text.Trim();
                 ObjLk[2] = txtlicencekeybox3.Text.Trim();
                 ObjLk[3] = txtlicencekeybox4.Text.Trim();
-                Workers.Instance.GetNewWorker(true, true, CheckKeyForFirstTime_Dowork,
+                clsWorker.Instance.GetNewWorker(true, true, CheckKeyForFirstTime_Dowork,
                     null, CheckKeyForFirstTime_Completed).RunWorkerAsync();
             }
             catch (Exception ex)
@@ -248,7 +248,7 @@ namespace NewBroadCaster
                 this.ShowInTaskbar = false;
                 return;
             }
-            Workers.Instance.GetNewWorker(true, true, GetHardWareConfig_Dowork,
+            clsWorker.Instance.GetNewWorker(true, true, GetHardWareConfig_Dowork,
        null, GetHardWareConfig_Completed).RunWorkerAsync();
         }
         private void btn_cancel_Click(object sender, EventArgs e)
