@@ -318,5 +318,42 @@ namespace Tests
             Assert.Equal("3", speed["SpeedMinute"]);
             Assert.Equal(engine.PresentBytesText(), speed["PresentBytes"]);
         }
+        [Fact]
+        public void ResumeNormalPendingTakesRowsByGroupNameAndByTime()
+        {
+            PendingManager pending = new PendingManager();
+            clsTest.strTypeOfReport = "Normal";
+            foreach (string group in new[] { "Resume A", "Resume B" })
+            {
+                clsTest.strGroupNamme = group;
+                DataTable rows = pending.GetSampleMessageTable();
+                rows.Rows.Add(pending.GetLastPendingDetailID() + 1, 90, "+4913" + group.Length, group + " message", "P", "");
+                pending.SavePendingMessage(rows);
+            }
+            new clsResumeNormalPending().ResumeByGroupName("Resume A", "Normal");
+            List<string> left = Rows("Select_Pending").Select(r => (string)r["GroupName"]).ToList();
+            Assert.DoesNotContain("Resume A", left);
+            Assert.Contains("Resume B", left);
+
+            new clsResumeNormalPending().ResumeByDateWise(DateTime.Now.AddYears(1).ToString(), DateTime.Now.AddYears(2).ToString(), "Normal");
+            Assert.Contains("Resume B", Rows("Select_Pending").Select(r => (string)r["GroupName"]));
+            new clsResumeNormalPending().ResumeByDateWise(DateTime.Now.AddHours(-1).ToString(), DateTime.Now.AddHours(1).ToString(), "Normal");
+            Assert.DoesNotContain("Resume B", Rows("Select_Pending").Select(r => (string)r["GroupName"]));
+        }
+
+        [Fact]
+        public void ClsLogAppendsAndKeepsTheFileWithinItsSize()
+        {
+            string file = System.IO.Path.Combine(standIns.Dir, "log.txt");
+            clsLog log = new clsLog(file, 300);
+            log.Write(new InvalidOperationException("first failure"));
+            Assert.Contains("first failure", System.IO.File.ReadAllText(file));
+            for (int i = 0; i < 5; i++)
+                log.Write(new InvalidOperationException("later failure " + i));
+            string text = System.IO.File.ReadAllText(file);
+            Assert.True(text.Length <= 300);
+            Assert.Contains("later failure 4", text);
+            Assert.DoesNotContain("first failure", text);
+        }
     }
 }
