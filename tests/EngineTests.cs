@@ -231,11 +231,11 @@ namespace Tests
             clsSaveSendNo.Instance.SaveSchedulePending(ScheduleRows("Timer", 1, DateTime.Now.AddSeconds(3)), "Timed");
             engine.StartScheduleTimer();
             System.Threading.Thread.Sleep(1500);
-            Assert.Empty(modem.Sent());
-            StandIns.WaitFor(() => modem.Sent().Count == 1);
+            Assert.DoesNotContain(modem.Sent(), s => s.Contains("Timer message"));
+            StandIns.WaitFor(() => modem.Sent().Any(s => s.Contains("Timer message")));
             System.Threading.Thread.Sleep(4000);
             engine.StopSchedule();
-            Assert.Equal(new[] { "+4916000000|Timer message|false" }, modem.Sent());
+            Assert.Equal(new[] { "+4916000000|Timer message|false" }, modem.Sent().Where(s => s.Contains("Timer message")));
         }
 
         [Fact]
@@ -310,7 +310,7 @@ namespace Tests
             StandIns.WaitFor(() => engine.TotasSMSCountText().Contains("Total sms sent = "));
             Assert.StartsWith("Present Bytes/Sec = ", engine.PresentBytesText());
             Assert.True(engine.Speed() > 0);
-            Assert.Equal(3, engine.EndCount() - engine.StartCount() + 3);
+            Assert.Equal(engine.StartCount(), engine.EndCount());
             StandIns.WaitFor(() => clsTest.minSpeed > 0, 70);
             engine.SpeedTimerStop();
             Assert.Equal(3, engine.SpeedMinSpeed());

@@ -115,7 +115,10 @@ class Modem:
         return "ERROR"
 
     def submit(self, pdu):
-        number, text, flash, concat = decode_submit(pdu)
+        try:
+            number, text, flash, concat = decode_submit(pdu)
+        except (ValueError, IndexError):
+            return "+CMS ERROR: 304"
         time.sleep(self.args.delay)
         if number in self.refused:
             return "+CMS ERROR: 21"
