@@ -144,13 +144,16 @@ namespace Tests
         {
             Modem modem = Connect();
             Queue("Dynamic", 2, "Dynamic");
+            string longText = string.Concat(Enumerable.Repeat("A queued message too long for one SMS. ", 6));
+            clsSendNo1.Instance.InsertSendNo(DateTime.Now, "Group Dynamic", "Long", longText, "+4918000001", "Dynamic", false);
             int finished = Rows("Select_SentFinished").Count;
             engine.SendNewDynamic();
             WaitForFinished(finished);
-            List<DataRow> report = Rows("Select_Report").Where(r => (string)r["Message"] == "Dynamic message").ToList();
-            Assert.Equal(2, report.Count);
+            List<DataRow> report = Rows("Select_Report").Where(r => (string)r["GroupName"] == "Group Dynamic").ToList();
+            Assert.Equal(new[] { "Sent", "Sent", "Sent" }, report.Select(r => r["Status"]));
             Assert.All(report, r => Assert.Equal("Dynamic", r["Type"]));
-            Assert.Equal(2, modem.Sent().Count);
+            Assert.Equal(3, modem.Sent().Count);
+            Assert.Contains("+4918000001|" + longText + "|false", modem.Sent());
         }
 
         [Fact]
