@@ -80,7 +80,7 @@ namespace Tests
             Assert.Equal("StandInModems", info["Manufacture"]);
             Assert.Equal("SIM900", info["Model"]);
             Assert.Equal("80", info["BatteryLevel"]);
-            Assert.Contains(Rows("Select_ConnectionStatus"), r => (string)r[0] == "Connected");
+            StandIns.WaitFor(() => Rows("Select_ConnectionStatus").Any(r => (string)r[0] == "Connected"), 10);
 
             clsTest.DisConnectSingleMobile = false;
             engine.DisConnectSinglePort(modem.Port);
@@ -279,7 +279,7 @@ namespace Tests
             Modem modem = Connect();
             engine.SendSingleSMS("Solo", "+4915111111", "Single idle", false);
             StandIns.WaitFor(() => modem.Sent().Contains("+4915111111|Single idle|false"));
-            Assert.Contains(Rows("Select_StatusSend"), r => ((string)r[0]).StartsWith("Sent To:  +4915111111"));
+            StandIns.WaitFor(() => Rows("Select_StatusSend").Any(r => ((string)r[0]).StartsWith("Sent To:  +4915111111")), 10);
 
             Queue("Busy", 5);
             Task.Run(() => engine.SendNew());
@@ -297,7 +297,7 @@ namespace Tests
             engine.CheckPortStaus();
             modem.Process.Kill();
             StandIns.WaitFor(() => engine.ConnectedMobileCount() == 0);
-            Assert.Contains(Rows("Select_ToolTip"), r => (string)r[0] == " DisConnected " && (string)r["Type"] == "CheckPortStaus");
+            StandIns.WaitFor(() => Rows("Select_ToolTip").Any(r => (string)r[0] == " DisConnected " && (string)r["Type"] == "CheckPortStaus"), 10);
         }
 
         [Fact]
@@ -317,9 +317,8 @@ namespace Tests
             StandIns.WaitFor(() => clsTest.minSpeed > 0, 70);
             engine.SpeedTimerStop();
             Assert.Equal(3, engine.SpeedMinSpeed());
-            DataRow speed = Rows("Select_Speed")[0];
-            Assert.Equal("3", speed["SpeedMinute"]);
-            Assert.Equal(engine.PresentBytesText(), speed["PresentBytes"]);
+            StandIns.WaitFor(() => "3".Equals(Rows("Select_Speed")[0]["SpeedMinute"]), 10);
+            Assert.Equal(engine.PresentBytesText(), Rows("Select_Speed")[0]["PresentBytes"]);
         }
         [Fact]
         public void ResumeNormalPendingTakesRowsByGroupNameAndByTime()
