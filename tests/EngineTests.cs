@@ -7,10 +7,25 @@ using NewEngine;
 using NewEngine.SendNo;
 using SMS_Library;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 namespace Tests
 {
+    /// <summary>
+    /// Runs the tests in name order: the last one starts clsTest's port probe, which never stops
+    /// and writes to every idle phone of the tests after it.
+    /// </summary>
+    public class ByNameOrderer : ITestCaseOrderer
+    {
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase
+        {
+            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+        }
+    }
+
     [Collection("stand-ins")]
+    [TestCaseOrderer("Tests.ByNameOrderer", "Tests")]
     public class EngineTests : IDisposable
     {
         readonly StandIns standIns;
@@ -291,7 +306,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckPortStausDropsAPhoneWhosePortStopsAnswering()
+        public void WhenAPortStopsAnsweringCheckPortStausDropsItsPhone()
         {
             Modem modem = Connect();
             engine.CheckPortStaus();
