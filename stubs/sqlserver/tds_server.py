@@ -202,19 +202,13 @@ class Reader:
         return self.take(chars * 2).decode("utf-16-le")
 
     def type_info(self):
+        """The types this schema's parameters and columns arrive as: INTN, BITN, DATETIMN, FLTN, NVARCHAR."""
         t = self.u8()
-        if t in (0x26, 0x68, 0x6F, 0x6D, 0x6E, 0x6A, 0x6C):
-            info = (t, self.u8())
-            if t in (0x6A, 0x6C):
-                self.take(2)
-            return info
-        if t in (0xE7, 0xA7, 0xEF, 0xAF):
+        if t == 0xE7:
             size = self.unpack("<H")
             self.take(5)
             return (t, size)
-        if t in (0xA5, 0xAD):
-            return (t, self.unpack("<H"))
-        return (t, 0)
+        return (t, self.u8())
 
     def plp(self):
         total = self.unpack("<Q")
@@ -229,15 +223,13 @@ class Reader:
 
     def value(self, info):
         t, size = info
-        if t in (0xE7, 0xA7, 0xEF, 0xAF, 0xA5, 0xAD):
+        if t == 0xE7:
             if size == 0xFFFF:
                 data = self.plp()
             else:
                 n = self.unpack("<H")
                 data = None if n == 0xFFFF else self.take(n)
-            if data is None or t in (0xA5, 0xAD):
-                return data
-            return data.decode("utf-16-le" if t in (0xE7, 0xEF) else "latin-1")
+            return None if data is None else data.decode("utf-16-le")
         n = self.u8()
         if n == 0:
             return None
@@ -247,7 +239,7 @@ class Reader:
         if t == 0x68:
             return bool(raw[0])
         if t == 0x6D:
-            return struct.unpack("<d" if n == 8 else "<f", raw)[0]
+            return struct.unpack("<d", raw)[0]
         if t == 0x6F:
             days, ticks = struct.unpack("<iI", raw)
             return EPOCH + datetime.timedelta(days=days, seconds=ticks / 300)
