@@ -11,12 +11,14 @@ namespace Tests
     [Collection("stand-ins")]
     public class CServiceTests
     {
-        // Two single messages, the two parts of one message (stored part 2 first) and a status report.
+        // A single message, the two parts of one message (stored part 2 first), a status report and
+        // a UCS-2 message whose DCS (0x48) is in the general coding group with auto-deletion.
         const string Inbox =
             "07911326040000F0040C9194711111111100006210312100000014C8329BFD0699E5EF36888E2E83D26EF11B0F\n" +
             "07911326040000F0440C91947122222222000062103121000000240500032A0202406137194447A7E7A0F41C44479741F3F2F8ED2683E06139DD05\n" +
             "07911326040000F0440C91947122222222000062103121000000120500032A02018C69F99C0E8287E57416\n" +
-            "00062A0C91947133333333621031210000006210312101000000\n";
+            "00062A0C91947133333333621031210000006210312101000000\n" +
+            "07911326040000F0040C91947144444444004862103121000000120047007200FC00DF0065002C00204F60597D\n";
 
         readonly StandIns standIns;
 
@@ -90,11 +92,12 @@ namespace Tests
             LinkedList<CIncomingMessage> messages = new LinkedList<CIncomingMessage>();
             service.ReadMessages(messages, CIncomingMessage.MessageClass.All);
 
-            Assert.Equal(3, messages.Count);
+            Assert.Equal(4, messages.Count);
             CIncomingMessage single = messages.Single(m => m.Originator == "+491711111111");
             Assert.Equal("Hello from the inbox", single.Text);
             CIncomingMessage joined = messages.Single(m => m.Originator == "+491722222222");
             Assert.Equal("First part, and this is the second part.", joined.Text);
+            Assert.Equal("Grüße, 你好", messages.Single(m => m.Originator == "+491744444444").Text);
             Assert.Equal(-1, joined.memIndex);
             CStatusReportMessage report = messages.OfType<CStatusReportMessage>().Single();
             Assert.Equal(0x2A, report.refNo);
@@ -110,10 +113,15 @@ namespace Tests
         }
 
         [Fact]
-        public void GsmLinkIsKeptOpenAndClosed()
+        public void GsmLinkIsKeptOpenForASendTheNetworkConfirmsSlowlyAndClosed()
         {
-            CService service = Connect(standIns.StartModem());
+            CService service = Connect(standIns.StartModem(delay: "6"));
             Assert.True(service.KeepOnOpenGsmLink());
+            List<bool> processed = new List<bool>();
+            service.MessageProcessed += (s, e) => processed.Add(e.Status);
+            service.SendMessage1(new List<COutgoingMessage> { new COutgoingMessage("Ann", "+491711234567", "Slow", false) }, 1, 1, "Normal", false);
+            Assert.Equal(new[] { true }, processed);
+            Assert.True(service.Connected);
             Assert.True(service.CloseGsmLink());
             CService.TotalSentMessages = 3;
             service.ClearAllReports();

@@ -5,7 +5,8 @@ It makes a pseudo-terminal, links it at --port (Mono opens it as a serial port w
 ptyshim.so, built from ptyshim.c, is preloaded: LD_PRELOAD=.../ptyshim.so mono ...), and
 answers GSM 07.05/07.07 AT commands as a modem would: it registers on the network, reports a
 manufacturer, model, serial number, battery and signal, takes SMS-SUBMIT PDUs with +CMGS and
-gives each a reference after --delay seconds (+CMS ERROR for the numbers listed in --refuse), and keeps an inbox of
+gives each a reference after --delay seconds (+CMS ERROR for the numbers listed in --refuse, or
+when the length +CMGS announced is not the PDU's), and keeps an inbox of
 received PDUs (loaded from --inbox, one hex PDU a line) for +CMGL and +CMGD. Each message it
 is sent is decoded and written to --log as a JSON line: number, text and flash; the parts of a
 long message are joined first.
@@ -39,6 +40,11 @@ def unpack7(data, header_len, count):
             out += BASIC[septets[i]]
         i += 1
     return out
+
+
+def tpdu_length(pdu):
+    """Octets of a hex PDU without its leading SMSC field, as +CMGS and +CMGL count them."""
+    return len(pdu) // 2 - int(pdu[:2], 16) - 1
 
 
 def decode_submit(pdu):
@@ -104,7 +110,7 @@ class Modem:
             return "+CPMS: %d,30,%d,30,%d,30\r\n\r\nOK" % ((len(self.inbox),) * 3)
         m = re.match(r"AT\+CMGL=(\d)", c)
         if m:
-            return "".join("+CMGL: %d,1,,%d\r\n%s\r\n" % (i, len(p) // 2 - 1, p) for i, p in sorted(self.inbox.items())) + "\r\nOK"
+            return "".join("+CMGL: %d,1,,%d\r\n%s\r\n" % (i, tpdu_length(p), p) for i, p in sorted(self.inbox.items())) + "\r\nOK"
         m = re.match(r"AT\+CMGD=(\d+)", c)
         if m:
             return "OK" if self.inbox.pop(int(m.group(1)), None) else "+CMS ERROR: 321"
@@ -114,8 +120,10 @@ class Modem:
             return None
         return "ERROR"
 
-    def submit(self, pdu):
+    def submit(self, pdu, length):
         try:
+            if tpdu_length(pdu) != length:
+                return "+CMS ERROR: 304"
             number, text, flash, concat = decode_submit(pdu)
         except (ValueError, IndexError):
             return "+CMS ERROR: 304"
@@ -149,8 +157,8 @@ class Modem:
                     if "\x1a" not in buf:
                         break
                     pdu, buf = buf.split("\x1a", 1)
+                    out = "\r\n" + self.submit(pdu.strip(), self.pdu_length) + "\r\n"
                     self.pdu_length = None
-                    out = "\r\n" + self.submit(pdu.strip()) + "\r\n"
                 else:
                     buf = buf.replace("+++", "")
                     if "\r" not in buf:

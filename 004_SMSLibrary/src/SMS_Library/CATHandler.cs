@@ -150,7 +150,7 @@ namespace SMS_Library
                 if (!serialDriver.GetResponse().Contains(">"))
                     return -1;
                 serialDriver.Send(pdu + (char)26);
-                string response = serialDriver.GetResponse();
+                string response = serialDriver.GetResponse(CSerialDriver.SEND_TIMEOUT);
                 if (response.Length == 0)
                     return -5;
                 Match m = rxCmgs.Match(response);

@@ -58,7 +58,9 @@ namespace SMS_Library
                 headerLength = ud[0] + 1;
                 ReadConcatenation(ud, headerLength);
             }
-            int alphabet = (dcs & 0xc0) == 0 ? dcs & 0x0c : ((dcs & 0xf0) == 0xf0 ? dcs & 0x04 : 0);
+            // GSM 03.38: the general coding groups (00xx, 01xx) give the alphabet in bits 3-2,
+            // group 1111 in bit 2, group 1110 is UCS-2; the others use the default alphabet.
+            int alphabet = (dcs & 0x80) == 0 ? dcs & 0x0c : ((dcs & 0xf0) == 0xf0 ? dcs & 0x04 : ((dcs & 0xf0) == 0xe0 ? 0x08 : 0));
             if (alphabet == 0x08)
                 text = Encoding.BigEndianUnicode.GetString(ud, headerLength, udl - headerLength);
             else if (alphabet == 0x04)

@@ -14,6 +14,10 @@ namespace SMS_Library
     public class CSerialDriver
     {
         private const int RESPONSE_TIMEOUT = 5000; // in ms
+        /// <summary>
+        /// The wait for the network to confirm a sent message (+CMGS); modem manuals give up to 60 s.
+        /// </summary>
+        public const int SEND_TIMEOUT = 60000; // in ms
         private static readonly Regex rxFinal = new Regex(@"(\r\n|^)(OK|ERROR|\+CM[SE] ERROR:[^\r\n]*)\r\n$|>\s*$");
 
         public string portName;
@@ -66,8 +70,13 @@ namespace SMS_Library
         /// </summary>
         public string GetResponse()
         {
+            return GetResponse(RESPONSE_TIMEOUT);
+        }
+
+        public string GetResponse(int timeout)
+        {
             StringBuilder buffer = new StringBuilder();
-            DateTime deadline = DateTime.Now.AddMilliseconds(RESPONSE_TIMEOUT);
+            DateTime deadline = DateTime.Now.AddMilliseconds(timeout);
             while (DateTime.Now < deadline)
             {
                 if (port.BytesToRead > 0)
