@@ -109,10 +109,11 @@ GO
 CREATE PROCEDURE Select_SendNoSingleRow AS
 SELECT Id, DateTime, PersonName, MobileNo, GroupName, Message, Type, FlashSMS FROM SendNo WHERE Id = (SELECT MIN(Id) FROM SendNo)
 GO
--- The next batch of at most five queued numbers, taken out of the queue as it is handed out.
+-- The next batch of at most five queued numbers, taken out of the queue as it is handed out;
+-- the reads keep their update locks to the commit, so each batch goes to one caller alone.
 CREATE PROCEDURE Select_SendNo AS
 BEGIN TRANSACTION;
-SELECT Id, DateTime, PersonName, MobileNo, GroupName, Message, Type, FlashSMS FROM SendNo WHERE Id < (SELECT MIN(Id) FROM SendNo) + 5 ORDER BY Id;
+SELECT Id, DateTime, PersonName, MobileNo, GroupName, Message, Type, FlashSMS FROM SendNo WITH (UPDLOCK, HOLDLOCK) WHERE Id < (SELECT MIN(Id) FROM SendNo WITH (UPDLOCK, HOLDLOCK)) + 5 ORDER BY Id;
 DELETE FROM SendNo WHERE Id < (SELECT MIN(Id) FROM SendNo) + 5;
 COMMIT TRANSACTION
 GO

@@ -75,7 +75,8 @@ namespace Tests
         DataTable ScheduleRows(string tag, int count, DateTime at, string refused = null)
         {
             DataTable dt = new DataTable();
-            foreach (string column in new[] { "DateTime", "PersonName", "MobileNo", "GroupName", "Message", "Type" })
+            dt.Columns.Add("DateTime", typeof(DateTime));
+            foreach (string column in new[] { "PersonName", "MobileNo", "GroupName", "Message", "Type" })
                 dt.Columns.Add(column);
             dt.Columns.Add("FlashSMS", typeof(bool));
             for (int i = 0; i < count; i++)
@@ -243,17 +244,25 @@ namespace Tests
         }
 
         [Fact]
-        public void StartScheduleTimerSendsARowWhenItsTimeComes()
+        public void StartScheduleTimerSendsEachRowOnceWhenItsTimeComes()
         {
             Modem modem = Connect();
-            clsSaveSendNo.Instance.SaveSchedulePending(ScheduleRows("Timer", 1, DateTime.Now.AddSeconds(3)), "Timed");
+            DateTime start = DateTime.Now;
             engine.StartScheduleTimer();
+            // A row at each step of datetime (1/300 s) around the timer's second tick, so that a
+            // window ends on a row and the next one starts right after it.
+            DataTable rows = ScheduleRows("Timer", 90, start);
+            for (int i = 0; i < rows.Rows.Count; i++)
+                rows.Rows[i]["DateTime"] = start.AddMilliseconds(1850 + i * 10 / 3.0);
+            List<string> expected = rows.Rows.Cast<DataRow>().Select(r => r["MobileNo"] + "|Timer message|false").ToList();
+            clsSaveSendNo.Instance.SaveSchedulePending(rows, "Timed");
             System.Threading.Thread.Sleep(1500);
             Assert.DoesNotContain(modem.Sent(), s => s.Contains("Timer message"));
-            StandIns.WaitFor(() => modem.Sent().Any(s => s.Contains("Timer message")));
+            StandIns.WaitFor(() => modem.Sent().Count(s => s.Contains("Timer message")) >= expected.Count);
             System.Threading.Thread.Sleep(4000);
             engine.StopSchedule();
-            Assert.Equal(new[] { "+4916000000|Timer message|false" }, modem.Sent().Where(s => s.Contains("Timer message")));
+            Assert.Equal(expected, modem.Sent().Where(s => s.Contains("Timer message")).OrderBy(s => s));
+            Assert.Empty(db.GetData("Select_SchedulePendingByScheduleName", "Timed").Rows);
         }
 
         [Fact]
@@ -325,7 +334,8 @@ namespace Tests
             int finished = Rows("Select_SentFinished").Count;
             engine.SendNew();
             WaitForFinished(finished);
-            StandIns.WaitFor(() => engine.TotasSMSCountText().Contains("Total sms sent = "));
+            StandIns.WaitFor(() => engine.TotasSMSCountText().Contains("Total sms sent = 3 "), 10);
+            Assert.Contains("Total number of bytes = 39", engine.TotasSMSCountText());
             Assert.StartsWith("Present Bytes/Sec = ", engine.PresentBytesText());
             Assert.True(engine.Speed() > 0);
             Assert.Equal(engine.StartCount(), engine.EndCount());

@@ -5,7 +5,8 @@ A small TDS 7.4 server on 127.0.0.1 that SqlClient (Mono's) can use: login witho
 stored procedure calls (RPC) with parameters, DeriveParameters, and SqlBulkCopy into a table.
 It runs the project's own schema script (004_SMSLibrary/NewBroadCaster.sql) on SQLite: its
 CREATE TABLE statements build the tables, and each CREATE PROCEDURE body is run, statement by
-statement, with the call's parameters. Only the identity column and nvarchar(max) are translated.
+statement, with the call's parameters. Only the identity column and nvarchar(max) are translated,
+and table hints dropped (each call runs alone here).
 
     python3 tds_server.py --schema 004_SMSLibrary/NewBroadCaster.sql --port 14330 [--db FILE]
 """
@@ -44,6 +45,7 @@ class Database:
         self.lock = threading.RLock()
         self.procs, self.tables, self.types = {}, {}, {}
         script = re.sub(r"--[^\n]*", "", script)
+        script = re.sub(r"\s+WITH\s*\(\s*\w+(\s*,\s*\w+)*\s*\)", "", script, flags=re.I)
         for batch in re.split(r"^\s*GO\s*$", script, flags=re.M | re.I):
             batch = batch.strip()
             m = re.match(r"CREATE\s+TABLE\s+(\w+)\s*\((.*)\)$", batch, re.S | re.I)

@@ -5,7 +5,8 @@ namespace NewEngine
     public delegate void delegate11();
 
     /// <summary>
-    /// Counts the messages and bytes sent and the time each took, for clsMain's speed figures.
+    /// Counts the messages and bytes sent and the time each took, for clsMain's speed figures. A
+    /// message is counted in the totals as it starts, since clsMain reads them before Stop1.
     /// </summary>
     public class bytesCalculation
     {
@@ -33,6 +34,8 @@ namespace NewEngine
             {
                 this.startTime = startTime;
                 messageBytes = message == null ? 0 : message.Length;
+                totalBytes += messageBytes;
+                totalSms++;
             }
         }
 
@@ -44,8 +47,6 @@ namespace NewEngine
             lock (sync)
             {
                 double seconds = (stopTime - startTime).TotalSeconds;
-                totalBytes += messageBytes;
-                totalSms++;
                 smsSinceSample++;
                 totalSeconds += seconds;
                 return seconds > 0 ? messageBytes / seconds : messageBytes;

@@ -45,9 +45,11 @@ namespace NewEngine
             }
             try
             {
-                DateTime now = DateTime.Now;
-                DataTable dt = objclsDBUtility.GetData("Select_SchedulePendingByDateAndTime", lastTick, now);
-                lastTick = now.AddMilliseconds(10);
+                // Windows meet at datetime's resolution (1/300 s), as the rows are stored: the
+                // next one starts one step after this one ends.
+                SqlDateTime now = new SqlDateTime(DateTime.Now);
+                DataTable dt = objclsDBUtility.GetData("Select_SchedulePendingByDateAndTime", lastTick, now.Value);
+                lastTick = (now + TimeSpan.FromMilliseconds(2)).Value;
                 if (dt.Rows.Count > 0)
                 {
                     clsTest.strScheduleName = dt.Rows[0]["ScheduleName"].ToString();
