@@ -16,35 +16,37 @@ namespace Tests
             return bmp;
         }
 
-        // The needle starts at 225 degrees and turns 2.25 degrees per unit; a point 40 pixels out on it is black.
-        static bool NeedleAt(Bitmap bmp, double speed)
+        // The needle starts at 225 degrees and its scale's 270 degrees span 0 to top; a point 40
+        // pixels out on it is black.
+        static bool NeedleAt(Bitmap bmp, double speed, double top)
         {
-            double a = (speed * 2.25 + 225) * Math.PI / 180;
+            double a = (speed * 270 / top + 225) * Math.PI / 180;
             int x = (int)Math.Round(bmp.Width / 2 + 40 * Math.Sin(a));
             int y = (int)Math.Round(bmp.Height / 2 - 40 * Math.Cos(a));
             Color c = bmp.GetPixel(x, y);
             return c.R < 60 && c.G < 60 && c.B < 60;
         }
 
-        static void CheckDial(Control dial, Action<double> setSpeed)
+        // The needle points at 0, then at the mark two thirds up the scale, then stops at the top.
+        static void CheckDial(Control dial, Action<double> setSpeed, double top)
         {
             setSpeed(0);
             using (Bitmap bmp = Paint(dial))
             {
-                Assert.True(NeedleAt(bmp, 0));
-                Assert.False(NeedleAt(bmp, 40));
+                Assert.True(NeedleAt(bmp, 0, top));
+                Assert.False(NeedleAt(bmp, top * 2 / 3, top));
             }
-            setSpeed(40);
+            setSpeed(top * 2 / 3);
             using (Bitmap bmp = Paint(dial))
             {
-                Assert.True(NeedleAt(bmp, 40));
-                Assert.False(NeedleAt(bmp, 0));
+                Assert.True(NeedleAt(bmp, top * 2 / 3, top));
+                Assert.False(NeedleAt(bmp, 0, top));
             }
-            setSpeed(500);
+            setSpeed(top * 2);
             using (Bitmap bmp = Paint(dial))
             {
-                Assert.True(NeedleAt(bmp, 131));
-                Assert.False(NeedleAt(bmp, 500));
+                Assert.True(NeedleAt(bmp, top, top));
+                Assert.False(NeedleAt(bmp, top / 2, top));
             }
         }
 
@@ -52,16 +54,16 @@ namespace Tests
         public void MinuteDialDrawsNeedleWhereSpeedPutsIt()
         {
             forMin dial = new forMin();
-            CheckDial(dial, s => dial.Speed = s);
-            Assert.Equal(131, dial.Speed);
+            CheckDial(dial, s => dial.Speed = s, 60);
+            Assert.Equal(60, dial.Speed);
         }
 
         [Fact]
         public void HourDialDrawsNeedleWhereSpeedPutsIt()
         {
             forHour dial = new forHour();
-            CheckDial(dial, s => dial.Speed = s);
-            Assert.Equal(131, dial.Speed);
+            CheckDial(dial, s => dial.Speed = s, 3000);
+            Assert.Equal(3000, dial.Speed);
         }
     }
 }

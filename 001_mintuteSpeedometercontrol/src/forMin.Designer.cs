@@ -17,6 +17,11 @@ namespace mintuteSpeedometercontrol
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                f.Dispose();
+                f1.Dispose();
+            }
             base.Dispose(disposing);
         }
 

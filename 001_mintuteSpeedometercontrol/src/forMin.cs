@@ -117,12 +117,12 @@ namespace mintuteSpeedometercontrol
             set
             {
                 // Only the upper end is limited, so negative values are stored unchanged.
-                if (value > 131)
-                    value = 131;
+                if (value > 60)
+                    value = 60;
                 speed = value;
-                // Starts at 225 degrees and turns 2.25 degrees per unit, so 40 gives 315 and the
-                // cap of 131 gives 519.75.
-                angle = value * 2.25 + 225;
+                // Starts at 225 degrees and turns 4.5 degrees per unit, the scale's 270 degrees over
+                // 0 to 60, so 40 gives 405 (the mark labelled 40) and the cap of 60 gives 495.
+                angle = value * 4.5 + 225;
                 this.Invalidate();
             }
         }

@@ -116,13 +116,13 @@ namespace hourSpeedometercontrol
             }
             set
             {
-                if(value>131)
-                    value=131;
+                if(value>3000)
+                    value=3000;
                 this.speed=value;
-                // The needle turns 2.25 degrees per unit from the 225 degree zero mark. For
-                // example, 100 gives 450, the same as 90, and the cap of 131 gives 519.75. Only
-                // the upper end is capped.
-                this.angle=value*2.25+225;
+                // The needle turns 0.09 degrees per unit from the 225 degree zero mark, the scale's
+                // 270 degrees over 0 to 3000. For example, 1000 gives 315, and the cap of 3000
+                // gives 495. Only the upper end is capped.
+                this.angle=value*0.09+225;
                 this.Invalidate();
 
             }
@@ -135,6 +135,8 @@ namespace hourSpeedometercontrol
                 {
                     components.Dispose();
                 }
+                f.Dispose();
+                f1.Dispose();
             }
             base.Dispose(disposing);
         }
