@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using NewEngine;
 using SMS_Library;
 using Xunit;
@@ -56,6 +57,12 @@ namespace Tests
             CService service = new CService(Path.Combine(standIns.Dir, "nothing-here"), 1, "", "");
             service.Connect();
             Assert.False(service.Connected);
+
+            // A modem whose network registration is denied: Connect gives up and closes the port.
+            CService denied = new CService(standIns.StartModem(creg: "3").Port, 1, "", "");
+            Assert.True(Task.Run(() => denied.Connect()).Wait(30000));
+            Assert.False(denied.Connected);
+            Assert.False(denied.serialDriver.port.IsOpen);
         }
 
         [Fact]
@@ -67,6 +74,7 @@ namespace Tests
             List<COutgoingMessage> messages = new List<COutgoingMessage>
             {
                 new COutgoingMessage("Ann", "+491711234567", "Hello Ann", false),
+                new COutgoingMessage("Nobody", null, "No number, no PDU", false),
                 new COutgoingMessage("Bob", "01712345678", longText, false),
                 new COutgoingMessage("Cy", "+491719999999", "Flash!", true),
                 new COutgoingMessage("Dee", "+15550000", "Refused", false)
@@ -75,8 +83,8 @@ namespace Tests
             service.MessageProcessed += (s, e) => processed.Add(e);
             service.SendMessage1(messages, 1, 1, "Normal", false);
 
-            Assert.Equal(new[] { true, true, true, false }, processed.Select(e => e.Status));
-            Assert.Equal(new[] { "+491711234567", "01712345678", "+491719999999", "+15550000" }, processed.Select(e => e.Destination));
+            Assert.Equal(new[] { true, false, true, true, false }, processed.Select(e => e.Status));
+            Assert.Equal(new[] { "+491711234567", null, "01712345678", "+491719999999", "+15550000" }, processed.Select(e => e.Destination));
             Assert.Equal(new[] { "+491711234567|Hello Ann|false", "01712345678|" + longText + "|false", "+491719999999|Flash!|true" }, modem.Sent());
             List<string> status = new clsDBUtility().GetData("Select_StatusSend", null).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
             Assert.Contains(status, s => s.StartsWith("Sent To:  01712345678"));

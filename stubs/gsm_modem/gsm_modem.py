@@ -3,7 +3,8 @@
 
 It makes a pseudo-terminal, links it at --port (Mono opens it as a serial port when
 ptyshim.so, built from ptyshim.c, is preloaded: LD_PRELOAD=.../ptyshim.so mono ...), and
-answers GSM 07.05/07.07 AT commands as a modem would: it registers on the network, reports a
+answers GSM 07.05/07.07 AT commands as a modem would: it registers on the network (or reports
+the registration state --creg gives), reports a
 manufacturer, model, serial number, battery and signal, takes SMS-SUBMIT PDUs with +CMGS and
 gives each a reference after --delay seconds (+CMS ERROR for the numbers listed in --refuse, or
 when the length +CMGS announced is not the PDU's), and keeps an inbox of
@@ -11,7 +12,7 @@ received PDUs (loaded from --inbox, one hex PDU a line) for +CMGL and +CMGD. Eac
 is sent is decoded and written to --log as a JSON line: number, text and flash; the parts of a
 long message are joined first.
 
-    python3 gsm_modem.py --port /tmp/gsm0 [--log sent.jsonl] [--inbox inbox.txt] [--refuse N,N]
+    python3 gsm_modem.py --port /tmp/gsm0 [--log sent.jsonl] [--inbox inbox.txt] [--refuse N,N] [--creg 3]
 """
 import argparse
 import json
@@ -100,7 +101,7 @@ class Modem:
             if c == "ATE0":
                 self.echo = False
             return "OK"
-        simple = {"AT+CPIN?": "+CPIN: READY", "AT+CREG?": "+CREG: 0,1", "AT+CGMI": self.args.manufacturer,
+        simple = {"AT+CPIN?": "+CPIN: READY", "AT+CREG?": "+CREG: 0,%d" % self.args.creg, "AT+CGMI": self.args.manufacturer,
                   "AT+CGMM": self.args.model, "AT+CGSN": self.args.serial, "AT+CGMR": "1.0",
                   "AT+CBC": "+CBC: 0,%d" % self.args.battery, "AT+CSQ": "+CSQ: %d,99" % self.args.signal,
                   "AT+CPMS=?": '+CPMS: ("SM"),("SM"),("SM")'}
@@ -184,6 +185,7 @@ def main():
     ap.add_argument("--battery", type=int, default=80)
     ap.add_argument("--signal", type=int, default=20)
     ap.add_argument("--delay", type=float, default=0.2, help="seconds the network takes for each message")
+    ap.add_argument("--creg", type=int, default=1, help="network registration state +CREG? reports")
     args = ap.parse_args()
     master, slave = os.openpty()
     tty.setraw(slave)

@@ -55,8 +55,10 @@ namespace SMS_Library
 		{
 			try
 			{
-                 // Opens the file in append mode; if opening fails, logging falls back to standard
-                 // error.
+                 // Opens the file in append mode, closing a file opened before; if opening fails,
+                 // logging falls back to standard error.
+                 if (stream != Console.Error)
+                     stream.Close();
                  stream = new StreamWriter(filename, true) ;
 			}
 			catch(Exception e)
@@ -92,7 +94,7 @@ namespace SMS_Library
 					stream.Write(">> SPL_INFO: ");
 					break;
 			}
-            stream.WriteLine(DateTime.Now.ToString("MMM/dd/yyyy hh:mm:ss") + " " + s);
+            stream.WriteLine(DateTime.Now.ToString("MMM/dd/yyyy HH:mm:ss") + " " + s);
             stream.Flush();
 
         }

@@ -249,10 +249,14 @@ namespace SMS_Library {
                     } else {
                         log.Log(CLogger.LogLevel.LOG_ERROR, "Not Connected Exception in dll (IsAlive)");
                         Disconnect();
+                        serialDriver.Close();
                     }
                 } catch (Exception ex) {
                     objclsDbUtilityLog.InsertData("Insert_ToolTip", ex.Message, DateTime.Now, clsTest.strTypeOfReport);
                     Disconnect();
+                    // Disconnect closes only a connected port, and the port was opened before
+                    // connected was set.
+                    serialDriver.Close();
                 }
             }
         }
@@ -697,16 +701,16 @@ namespace SMS_Library {
                                     if (refNo >= 0)
                                     {
                                         outmsg.refNo = refNo;
-                                        outmsg.dispatchDate = default(DateTime);
+                                        outmsg.dispatchDate = DateTime.Now;
                                         deviceInfo.Statistics.TotalOut++;
                                         isSend = true;
-                                        TotalSentMessages++;
+                                        Interlocked.Increment(ref TotalSentMessages);
                                     }
                                     else
                                     {
                                         outmsg.dispatchDate = DateTime.MinValue; // init date
                                         isSend = false;
-                                        TotalFailedMessages++;
+                                        Interlocked.Increment(ref TotalFailedMessages);
                                     }
 
                                     // save the status into the database
@@ -827,6 +831,8 @@ namespace SMS_Library {
                                 catch (Exception e)
                                 {
                                     objclsLog.Write(e);
+                                    // no stale PDU of the message before: this one is not sent and counts as failed
+                                    pdu = "";
                                 }
                                 len = pdu.Length;
                                 len /= 2;
@@ -851,7 +857,7 @@ namespace SMS_Library {
                                 log.Log(CLogger.LogLevel.LOG_SPLINFO, "Before sending SendMessage");
                                 try
                                 {
-                                    refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
+                                    refNo = pdu.Length > 0 ? atHandler.SendMessage(len, pdu, serialDriver.portName) : -1;
                                 }
                                 catch (Exception e)
                                 {
@@ -887,6 +893,7 @@ namespace SMS_Library {
                                     catch (Exception e)
                                     {
                                         objclsLog.Write(e);
+                                        pdu = "";
                                     }
                                     len = pdu.Length;
                                     len /= 2;
@@ -910,7 +917,7 @@ namespace SMS_Library {
                                     }
                                     try
                                     {
-                                        refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
+                                        refNo = pdu.Length > 0 ? atHandler.SendMessage(len, pdu, serialDriver.portName) : -1;
                                     }
                                     catch (Exception e)
                                     {
@@ -927,16 +934,16 @@ namespace SMS_Library {
                             if (refNo >= 0)
                             {
                                 outmsg.refNo = refNo;
-                                outmsg.dispatchDate = default(DateTime);
+                                outmsg.dispatchDate = DateTime.Now;
                                 deviceInfo.Statistics.TotalOut++;
                                 isSend = true;
-                                TotalSentMessages++;
+                                Interlocked.Increment(ref TotalSentMessages);
                             }
                             else
                             {
                                 outmsg.dispatchDate = DateTime.MinValue; // init date
                                 isSend = false;
-                                TotalFailedMessages++;
+                                Interlocked.Increment(ref TotalFailedMessages);
                             }
 
                             // save the status into the database
@@ -1038,6 +1045,13 @@ namespace SMS_Library {
                                 log.Log(CLogger.LogLevel.LOG_SPLINFO, "Inside of Aborted SendLoadedMessage");
                                 SavePending(i, ml, pendingId);
                                 WaitUntilResume();
+                                // An abort during the pause keeps the pending list just saved.
+                                if (IsAborted)
+                                {
+                                    IsAborted = false;
+                                    IsAtService = false;
+                                    return;
+                                }
                                 // Sending continues from memory after a resume, so the pending
                                 // list saved at the pause is deleted.
                                 if (LatestPendingIDToDeleteWhenResume > 0)
@@ -1058,6 +1072,8 @@ namespace SMS_Library {
                                 catch (Exception e)
                                 {
                                     log.Log(CLogger.LogLevel.LOG_ERROR, e.Message + "\r\n" + e.StackTrace);
+                                    // no stale PDU of the message before: this one is not sent and counts as failed
+                                    pdu = "";
                                 }
                                 log.Log(CLogger.LogLevel.LOG_SPLINFO, "Finished to GetPDU SendLoadedMessage");
                                 int len = pdu.Length;
@@ -1083,7 +1099,7 @@ namespace SMS_Library {
                                 log.Log(CLogger.LogLevel.LOG_INFO, "Before sending SendLoadedMessage");
                                 try
                                 {
-                                    refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
+                                    refNo = pdu.Length > 0 ? atHandler.SendMessage(len, pdu, serialDriver.portName) : -1;
                                 }
                                 catch (Exception e)
                                 {
@@ -1113,6 +1129,7 @@ namespace SMS_Library {
                                     catch (Exception e)
                                     {
                                         log.Log(CLogger.LogLevel.LOG_ERROR, e.Message + "\r\n" + e.StackTrace);
+                                        pdu = "";
                                     }
                                     int len = pdu.Length;
                                     len /= 2;
@@ -1133,7 +1150,7 @@ namespace SMS_Library {
                                     }
                                     try
                                     {
-                                        refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
+                                        refNo = pdu.Length > 0 ? atHandler.SendMessage(len, pdu, serialDriver.portName) : -1;
                                     }
                                     catch (Exception e)
                                     {
@@ -1150,14 +1167,14 @@ namespace SMS_Library {
                             bool bl = false;
                             if (refNo >= 0) {
                                 o.refNo = refNo;
-                                o.dispatchDate = default(DateTime);
+                                o.dispatchDate = DateTime.Now;
                                 deviceInfo.Statistics.TotalOut++;
                                 bl = true;
-                                TotalSentMessages++; 
+                                Interlocked.Increment(ref TotalSentMessages);
                             } else {
                                 o.dispatchDate = DateTime.MinValue; // init date
                                 bl = false;
-                                TotalFailedMessages++;
+                                Interlocked.Increment(ref TotalFailedMessages);
                             }
                             // One report row is written for every message that was not blocked,
                             // whether it was sent or failed.
@@ -1200,12 +1217,12 @@ namespace SMS_Library {
         {
             using (DataTable SendingDataTable = objPendingManager.GetSampleMessageTable())
             {
-                int Field1 = objPendingManager.GetLastPendingDetailID();
                 log.Log(CLogger.LogLevel.LOG_SPLINFO, "Wating for WritterLock");
-                // WritterLock is static, so saves from every CService instance are serialized
-                // against each other.
+                // WritterLock is static, so saves from every CService instance, and the last ID
+                // they start from, are serialized against each other.
                 lock (WritterLock)
                 {
+                    int Field1 = objPendingManager.GetLastPendingDetailID();
                     log.Log(CLogger.LogLevel.LOG_SPLINFO, "WritterLock Acquired");
                     // Remembered so that the pending list can be deleted once sending resumes from
                     // the in-memory list.
@@ -1252,8 +1269,9 @@ namespace SMS_Library {
             Regex r2 = new Regex(@"\s+", RegexOptions.IgnoreCase);
             Regex r3 = new Regex(@"\+CREG:", RegexOptions.IgnoreCase);
             bool isRegistered = false;
-            // Polls every 5 seconds. The loop ends only on state 1 or 5 or when the reply contains
-            // ERROR after its first character. Parse failures and unlisted states are retried.
+            // Polls every 5 seconds. The loop ends on state 1 or 5, when the reply contains ERROR
+            // after its first character, or by throwing on states 0, 3 and 4. Parse failures and
+            // unlisted states are retried.
             while (true) {
                 string resp = atHandler.GetNetworkRegistration();
                 // something is terribly wrong, AT+CREG? returned ERROR
@@ -1295,6 +1313,9 @@ namespace SMS_Library {
                     }
                     if (isRegistered)
                         break;
+                } catch (OopsException) {
+                    // a denied or disabled registration ends Connect, which reports it
+                    throw;
                 } catch {
                     // don't do anything, just wait a while and retry
                     log.Log(CLogger.LogLevel.LOG_WARNING, "waitForNetworkRegistration(): Invalid response, keep searching for network...");
