@@ -162,8 +162,8 @@ GO
 CREATE PROCEDURE Select_PendingGroupname @GroupName nvarchar(100), @Type nvarchar(50) AS
 SELECT PendingDetailID, PendingID, MobileNo, Message, PersonName, PortName, DateTime, GroupName, Type FROM Pending WHERE GroupName = @GroupName AND Type = @Type ORDER BY PendingDetailID
 GO
-CREATE PROCEDURE Delete_PendingByGroupName @GroupName nvarchar(100) AS
-DELETE FROM Pending WHERE GroupName = @GroupName
+CREATE PROCEDURE Delete_PendingByGroupName @GroupName nvarchar(100), @Type nvarchar(50) AS
+DELETE FROM Pending WHERE GroupName = @GroupName AND Type = @Type
 GO
 CREATE PROCEDURE Select_PendingByTime @FromTime datetime, @ToTime datetime, @Type nvarchar(50) AS
 SELECT PendingDetailID, PendingID, MobileNo, Message, PersonName, PortName, DateTime, GroupName, Type FROM Pending WHERE DateTime BETWEEN @FromTime AND @ToTime AND Type = @Type ORDER BY PendingDetailID

@@ -59,7 +59,7 @@ namespace Tests
             Assert.False(service.Connected);
 
             // A modem whose network registration is denied: Connect gives up and closes the port.
-            CService denied = new CService(standIns.StartModem(creg: "3").Port, 1, "", "");
+            CService denied = new CService(standIns.StartModem(options: "--creg 3").Port, 1, "", "");
             Assert.True(Task.Run(() => denied.Connect()).Wait(30000));
             Assert.False(denied.Connected);
             Assert.False(denied.serialDriver.port.IsOpen);

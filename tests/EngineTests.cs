@@ -175,12 +175,21 @@ namespace Tests
         [Fact]
         public void SendNewScheduleWritesScheduleReportsAndRemovesSchedulePendingRows()
         {
+            // A normal send over two phones first; the schedule send then has one.
             Connect("+15550002");
+            Connect("+15550002");
+            Queue("Two phones", 12);
+            int finished = Rows("Select_SentFinished").Count;
+            engine.SendNew();
+            WaitForFinished(finished);
+            clsTest.service[1].Disconnect();
+            clsTest.service.RemoveAt(1);
+
             DataTable rows = ScheduleRows("Schedule", 3, DateTime.Now.AddDays(1), "+15550002");
             clsSaveSendNo.Instance.Save(rows);
             clsSaveSendNo.Instance.SaveSchedulePending(rows, "Morning");
             clsTest.strScheduleName = "Morning";
-            int finished = Rows("Select_SentFinished").Count;
+            finished = Rows("Select_SentFinished").Count;
 
             engine.SendNewSchedule();
             WaitForFinished(finished);
@@ -196,10 +205,20 @@ namespace Tests
         {
             Modem modem = Connect();
             clsSaveSendNo.Instance.SaveSchedulePending(ScheduleRows("ByName", 2, DateTime.Now.AddDays(1)), "Evening");
+            // Two tables queued at once by SaveSendNo are both sent with the schedule.
+            DataTable first = ScheduleRows("First", 1, DateTime.Now, "+4916111111");
+            DataTable second = ScheduleRows("Second", 1, DateTime.Now, "+4916222222");
+            first.Columns.Add("ScheduleName");
+            second.Columns.Add("ScheduleName");
+            clsSaveSendNo.Instance.SaveSendNo(first);
+            clsSaveSendNo.Instance.SaveSendNo(second);
             int finished = Rows("Select_SentFinished").Count;
             engine.ResumeScheduleByScheduleName("Evening");
             WaitForFinished(finished);
             Assert.Equal(2, modem.Sent().Count(s => s.Contains("ByName message")));
+            Assert.Single(modem.Sent(), "+4916111111|First message|false");
+            Assert.Single(modem.Sent(), "+4916222222|Second message|false");
+            Assert.All(Rows("Select_ScheduleReport").Where(r => (string)r["Message"] == "ByName message"), r => Assert.Equal("Evening", r["ScheduleName"]));
             Assert.Empty(db.GetData("Select_SchedulePendingByScheduleName", "Evening").Rows);
 
             clsSaveSendNo.Instance.SaveSchedulePending(ScheduleRows("All", 2, DateTime.Now.AddDays(1)), "Night");
@@ -301,8 +320,13 @@ namespace Tests
         public void SendSingleSMSSendsWhenIdleAndWhileAListIsSending()
         {
             Modem modem = Connect();
+            // Three at once: each is sent once, whichever goes first.
             engine.SendSingleSMS("Solo", "+4915111111", "Single idle", false);
-            StandIns.WaitFor(() => modem.Sent().Contains("+4915111111|Single idle|false"));
+            engine.SendSingleSMS("Duo", "+4915333333", "Second idle", false);
+            engine.SendSingleSMS("Trio", "+4915444444", "Third idle", false);
+            StandIns.WaitFor(() => modem.Sent().Count >= 3);
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(new[] { "+4915111111|Single idle|false", "+4915333333|Second idle|false", "+4915444444|Third idle|false" }, modem.Sent().OrderBy(s => s));
             StandIns.WaitFor(() => Rows("Select_StatusSend").Any(r => ((string)r[0]).StartsWith("Sent To:  +4915111111")), 10);
 
             Queue("Busy", 5);
@@ -346,26 +370,42 @@ namespace Tests
             Assert.Equal(engine.PresentBytesText(), Rows("Select_Speed")[0]["PresentBytes"]);
         }
         [Fact]
-        public void ResumeNormalPendingTakesRowsByGroupNameAndByTime()
+        public void ResumeNormalPendingSendsRowsByGroupNameAndTypeAndByTime()
         {
+            Modem modem = Connect();
             PendingManager pending = new PendingManager();
-            clsTest.strTypeOfReport = "Normal";
-            foreach (string group in new[] { "Resume A", "Resume B" })
+            foreach (string[] row in new[] { new[] { "Resume A", "Normal", "+4913000001" }, new[] { "Resume A", "Dynamic", "+4913000002" }, new[] { "Resume B", "Normal", "+4913000003" } })
             {
-                clsTest.strGroupNamme = group;
+                clsTest.strGroupNamme = row[0];
+                clsTest.strTypeOfReport = row[1];
                 DataTable rows = pending.GetSampleMessageTable();
-                rows.Rows.Add(pending.GetLastPendingDetailID() + 1, 90, "+4913" + group.Length, group + " message", "P", "");
+                rows.Rows.Add(pending.GetLastPendingDetailID() + 1, 90, row[2], row[0] + " message", "P", "");
                 pending.SavePendingMessage(rows);
             }
+            Func<List<string>> left = () => Rows("Select_Pending").Select(r => r["GroupName"] + " " + r["Type"]).ToList();
+
+            int finished = Rows("Select_SentFinished").Count;
             new clsResumeNormalPending().ResumeByGroupName("Resume A", "Normal");
-            List<string> left = Rows("Select_Pending").Select(r => (string)r["GroupName"]).ToList();
-            Assert.DoesNotContain("Resume A", left);
-            Assert.Contains("Resume B", left);
+            WaitForFinished(finished);
+            Assert.Equal(new[] { "+4913000001|Resume A message|false" }, modem.Sent());
+            Assert.DoesNotContain("Resume A Normal", left());
+            Assert.Contains("Resume A Dynamic", left());
+            Assert.Contains("Resume B Normal", left());
 
             new clsResumeNormalPending().ResumeByDateWise(DateTime.Now.AddYears(1).ToString(), DateTime.Now.AddYears(2).ToString(), "Normal");
-            Assert.Contains("Resume B", Rows("Select_Pending").Select(r => (string)r["GroupName"]));
+            Assert.Contains("Resume B Normal", left());
+            finished = Rows("Select_SentFinished").Count;
             new clsResumeNormalPending().ResumeByDateWise(DateTime.Now.AddHours(-1).ToString(), DateTime.Now.AddHours(1).ToString(), "Normal");
-            Assert.DoesNotContain("Resume B", Rows("Select_Pending").Select(r => (string)r["GroupName"]));
+            WaitForFinished(finished);
+            Assert.Contains("+4913000003|Resume B message|false", modem.Sent());
+            Assert.DoesNotContain("Resume B Normal", left());
+
+            finished = Rows("Select_SentFinished").Count;
+            new clsResumeNormalPending().ResumeByGroupName("Resume A", "Dynamic");
+            WaitForFinished(finished);
+            Assert.Contains("+4913000002|Resume A message|false", modem.Sent());
+            Assert.Contains(Rows("Select_Report"), r => (string)r["MobileNo"] == "+4913000002" && (string)r["Type"] == "Dynamic");
+            Assert.DoesNotContain("Resume A Dynamic", left());
         }
 
         [Fact]

@@ -57,10 +57,10 @@ namespace Tests
         /// <summary>
         /// A modem stand-in on a new port; its sent messages go to Port + ".log".
         /// </summary>
-        public Modem StartModem(string inbox = null, string refuse = "", string delay = "0.2", string creg = "1")
+        public Modem StartModem(string inbox = null, string refuse = "", string delay = "0.2", string options = "")
         {
             string port = Path.Combine(Dir, "gsm" + processes.Count);
-            string args = "--port " + port + " --log " + port + ".log --refuse \"" + refuse + "\" --delay " + delay + " --creg " + creg;
+            string args = "--port " + port + " --log " + port + ".log --refuse \"" + refuse + "\" --delay " + delay + " " + options;
             if (inbox != null)
             {
                 File.WriteAllText(port + ".inbox", inbox);

@@ -40,8 +40,8 @@ namespace NewEngine
         public static List<CService> service = new List<CService>();
 
         /// <summary>
-        /// Shared buffer for single messages. It is cleared and refilled on each single send, and
-        /// the same list object is handed to service[0].
+        /// No longer filled: each single send builds its own list for service[0], so a second send
+        /// cannot clear or replace the message of one still being sent.
         /// </summary>
         public static List<COutgoingMessage> outmsg = new List<COutgoingMessage>();
 
@@ -372,7 +372,8 @@ namespace NewEngine
                     else if (e.TypeOfReport == "Schedule")
                     {
                         // Schedule reports also carry the static strScheduleName, which
-                        // ResumeAllSchedulePending takes from the first pending row.
+                        // ResumeAllSchedulePending takes from the first pending row and
+                        // ResumeScheduleByScheduleName from its argument.
                         NewEngine.ReportPending.clsSaveScheduleReportNew.Instnce.InsertScheduleReport(e.PortName
                                                                                                      , e.PersonName
                                                                                                      , DateTime.Now
@@ -546,7 +547,7 @@ namespace NewEngine
                 
                 // The list is assigned before IsSingleSMS is set, so by the time the flag reads
                 // true the new message is already in place.
-                outmsg.Clear();
+                List<COutgoingMessage> outmsg = new List<COutgoingMessage>();
 
                 outmsg.Add(new COutgoingMessage(strPersonName, strMobileNo, strMessage,FlashSMS));
 
@@ -557,7 +558,7 @@ namespace NewEngine
 
         private void SendSingleAtNormalTime(string strPersonName, string strMobileNo, string strMessage, bool FlashSMS, bool Seprate)
         {            
-            outmsg.Clear();
+            List<COutgoingMessage> outmsg = new List<COutgoingMessage>();
 
             outmsg.Add(new COutgoingMessage(strPersonName, strMobileNo, strMessage,FlashSMS));
 
@@ -646,13 +647,13 @@ namespace NewEngine
 
                 ser.SendMessage(sleeptime, sendcount, "Normal");
 
-                FinishedCount = FinishedCount + 1;
+                int finished = Interlocked.Increment(ref FinishedCount);
 
                 GC.Collect();
 
                 // "Finished" is written and SendingSMS cleared only when every started worker has
                 // returned normally. A worker that throws never increments FinishedCount.
-                if (FinishedCount == RunningListCount)
+                if (finished == RunningListCount)
                 {
                     SendingSMS = false;
                     objclsDbUtilityLog.InsertData("Insert_SentFinished", new object[] { "Finished" });
@@ -766,9 +767,9 @@ namespace NewEngine
 
                 ser.SendMessage(sleeptime, sendcount, "Dynamic");
                
-                FinishedCount = FinishedCount + 1;
+                int finished = Interlocked.Increment(ref FinishedCount);
 
-                if (FinishedCount == RunningListCount)
+                if (finished == RunningListCount)
                 {
                     objclsDbUtilityLog.InsertData("Insert_SentFinished", new object[] { "Finished" });
 
@@ -889,9 +890,9 @@ namespace NewEngine
 
                 ser.SendMessage(sleeptime, sendcount, "Schedule");
 
-                FinishedCount = FinishedCount + 1;
+                int finished = Interlocked.Increment(ref FinishedCount);
 
-                if (FinishedCount == RunningListCount)
+                if (finished == RunningListCount)
                 {
                     objclsDbUtilityLog.InsertData("Insert_SentFinished", new object[] { "Finished" });
 
@@ -930,9 +931,9 @@ namespace NewEngine
                             }
                         }
                     }
-                    catch
+                    catch (Exception exc)
                     {
-                        objclsLog.Write(ex);
+                        objclsLog.Write(exc);
                     }
                 }
             }
@@ -984,6 +985,7 @@ namespace NewEngine
             {
                 // Pending rows are copied into send_no, then after 2 seconds the schedule send
                 // starts. An empty table still resets the counts in SendNewSchedule.
+                strScheduleName = strParamScheduelName;
                 using (DataTable dt = objclsDBUtility.GetData("Select_SchedulePendingByScheduleName", new object[] { strParamScheduelName }))
                 {
                     NewEngine.SendNo.clsSaveSendNo.Instance.SaveSendNo(dt);
@@ -1260,8 +1262,8 @@ namespace NewEngine
         /// </summary>
         private bool ConStatusByATCommand(string strPortName)
         {
-            // ConStatusATCommand starts as true, and only an exception whose message contains
-            // "does not exist" sets it to false. An empty or non-OK reply to "AT" leaves it true.
+            // ConStatusATCommand starts as true. An empty or non-OK reply to "AT", or an exception
+            // whose message contains "does not exist", sets it to false.
             try
             {
                 ConStatusATCommand = true;
@@ -1278,14 +1280,20 @@ namespace NewEngine
 
                     port.Write("AT" + "\r");
 
-                    // ReadExisting returns only what has already arrived, without waiting, so the
-                    // reply read here may be empty.
-                    string ssResponse = port.ReadExisting();
+                    // ReadExisting returns only what has already arrived, so the phone gets a second
+                    // to answer first; with nothing arrived, it is not called (Mono's waits).
+                    Thread.Sleep(1000);
+
+                    string ssResponse = port.BytesToRead > 0 ? port.ReadExisting() : "";
 
                     if (ssResponse.Contains("OK"))
                     {
                         ConStatusATCommand = true;
                         
+                    }
+                    else
+                    {
+                        ConStatusATCommand = false;
                     }
                 }
             }
@@ -1305,7 +1313,7 @@ namespace NewEngine
                     try
                     {
 
-                        service[0].Disconnect();
+                        service.Find(s => s.serialDriver.portName.ToLower().Trim() == strPortName.ToLower().Trim()).Disconnect();
                     }
                     catch (Exception exc)
                     {

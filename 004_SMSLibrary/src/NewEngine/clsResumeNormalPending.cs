@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using NewEngine.SendNo;
 
 namespace NewEngine
 {
@@ -11,7 +12,8 @@ namespace NewEngine
         #region [For ResumeNormalPending By Groupname]
 
         /// <summary>
-        /// Loads the pending rows for the group, then deletes them from the pending store.
+        /// Queues the group's pending rows of the type again, deletes them from the pending store,
+        /// then sends the queue.
         /// </summary>
         public void ResumeByGroupName(string strGroupNameResume, string strType)
         {
@@ -20,9 +22,11 @@ namespace NewEngine
                 using (DataTable dt = objclsDBUtilityResumeNormal.GetData("Select_PendingGroupname", strGroupNameResume, strType))
                 {
 
+                Queue(dt, strType);
                
-                objclsDBUtilityResumeNormal.InsertData("Delete_PendingByGroupName", strGroupNameResume);
+                objclsDBUtilityResumeNormal.InsertData("Delete_PendingByGroupName", strGroupNameResume, strType);
 
+                Send(strType);
                 }
             }
 
@@ -48,10 +52,13 @@ namespace NewEngine
                 using (DataTable dt = objclsDBUtilityResumeNormal.GetData("Select_PendingByTime", strFromTime, strToTime, strType))
                 {
 
+                    Queue(dt, strType);
                
                     // Deletes with the same time range and type that were used for the select
                     // above.
                     objclsDBUtilityResumeNormal.InsertData("Delete_PendingByDateTime", strFromTime, strToTime, strType);
+
+                    Send(strType);
                 }
    
 
@@ -68,6 +75,26 @@ namespace NewEngine
 
 
         #endregion
+
+        /// <summary>
+        /// Puts pending rows back in the SendNo queue under the type they were saved with.
+        /// </summary>
+        private void Queue(DataTable dt, string strType)
+        {
+            foreach (DataRow dr in dt.Rows)
+                clsSendNo1.Instance.InsertSendNo(DateTime.Now, dr["GroupName"].ToString(), dr["PersonName"].ToString(), dr["Message"].ToString(), dr["MobileNo"].ToString(), strType, false);
+        }
+
+        /// <summary>
+        /// Sends the queue over every connected phone, reported as Dynamic or else as Normal.
+        /// </summary>
+        private void Send(string strType)
+        {
+            if (strType == "Dynamic")
+                objclsTest.SendNewDynamic();
+            else
+                objclsTest.SendNew();
+        }
 
     }
 }

@@ -30,7 +30,9 @@ namespace NewEngine.SendNo
        string connectionstring = clsDBUtility.ConnectionString;
        public void SaveSendNo(DataTable dtSendNo)
        {
-           obj[0] = dtSendNo;
+           // Each call hands its worker an array of its own, so a second call cannot replace the
+           // table a first worker has yet to read.
+           object[] obj = { dtSendNo };
            BackgroundWorker  backgroundWorker1 = clsWorker.Instance.GetNewWorker(false, true, backgroundWorker1_DoWork, null, null);
            backgroundWorker1.RunWorkerAsync(obj);
        }
