@@ -8,4 +8,3 @@ CREATE TABLE SchedulerTasks (TaskId COUNTER PRIMARY KEY, SchedulerName TEXT(100)
 CREATE TABLE SchedulerGroupPhoneNumbers (ID COUNTER PRIMARY KEY, TaskId INTEGER, GroupId INTEGER);
 CREATE TABLE SchedulerImmediatePhoneNumbers (ID COUNTER PRIMARY KEY, TaskId INTEGER, ImmediateNumbers TEXT(50));
 CREATE TABLE SchedulerFilePhoneNumbers (ID COUNTER PRIMARY KEY, TaskId INTEGER, FileLocation TEXT(255));
-CREATE TABLE Log (Logid COUNTER PRIMARY KEY, LogDateTime DATETIME, Message MEMO);

@@ -1,5 +1,7 @@
+using System;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Data.OleDb;
 
 namespace SmsBusinessLayer
@@ -49,6 +51,14 @@ namespace SmsBusinessLayer
                 cn.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>
+        /// A date as Jet reads it between # signs: month first, whatever the culture.
+        /// </summary>
+        protected static string AccessDate(DateTime value)
+        {
+            return value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         protected static DataTable Fill(OleDbCommand cmd)

@@ -51,11 +51,12 @@ namespace SmsBusinessLayer
             {
                 try
                 {
-                    ExecuteQuery("Insert Into ReportMaster(TaskID,ReportDateTime) Values(null,#" + DateTime.Now + "#)");
+                    ExecuteQuery("Insert Into ReportMaster(TaskID,ReportDateTime) Values(null,#" + AccessDate(DateTime.Now) + "#)");
                 }
                 catch (Exception ex)
                 {
                     objclsLog.Write(ex);
+                    throw;
                 }
             }
 
@@ -63,17 +64,18 @@ namespace SmsBusinessLayer
             {
                 try
                 {
-                    ExecuteQuery("Insert Into ReportMaster(TaskID,ReportDateTime) Values(" + TaskId.ToString() + ",#" + DateTime.Now + "#)");
+                    ExecuteQuery("Insert Into ReportMaster(TaskID,ReportDateTime) Values(" + TaskId.ToString() + ",#" + AccessDate(DateTime.Now) + "#)");
                 }
                 catch (Exception ex)
                 {
                     objclsLog.Write(ex);
+                    throw;
                 }
 
             }
 
             // Returns the highest ReportId, or 0 when ReportMaster is empty. Insert errors are
-            // only logged, so this can be an earlier report's id.
+            // logged and rethrown, so this is never an earlier report's id.
             object objnew = GetScalarData("Select Max(ReportId) From ReportMaster");
             if (!Convert.IsDBNull(objnew))
                 return (int)objnew;
@@ -86,7 +88,7 @@ namespace SmsBusinessLayer
             VerifyReportSize();
             try
             {
-                ExecuteQuery("Insert into ReportDetails(ReportId,COMPort,PersonName,Destination,Message,ReportDateTime,Status,IPAddress) Values(" + reportID + ",'" + EscapeText(portName) + "','" + EscapeText(personName) + "','" + EscapeText(destination) + "','" + EscapeText(message) + "',#" + datetime + "#," + (status ? "yes" : "no") + ",'" + EscapeText(IPAddress) + "')");
+                ExecuteQuery("Insert into ReportDetails(ReportId,COMPort,PersonName,Destination,Message,ReportDateTime,Status,IPAddress) Values(" + reportID + ",'" + EscapeText(portName) + "','" + EscapeText(personName) + "','" + EscapeText(destination) + "','" + EscapeText(message) + "',#" + AccessDate(datetime) + "#," + (status ? "yes" : "no") + ",'" + EscapeText(IPAddress) + "')");
 
 
              }
@@ -112,7 +114,7 @@ namespace SmsBusinessLayer
                   int MaxNumber = NoOfRows + 2 - objOptions.ReportSize + min;
                   try
                   {
-                      ExecuteQuery("Delete from Log where Logid<" + MaxNumber);
+                      ExecuteQuery("Delete from ReportDetails where ReportId<" + MaxNumber);
                     
                   }
                   catch (Exception ex)
@@ -148,7 +150,7 @@ namespace SmsBusinessLayer
 
              
 
-                ExecuteQuery("Insert into ReportDetails(ReportId,COMPort,PersonName,Destination,Message,ReportDateTime,Status,IPAddress) Values(" + ReportID + ",'" + EscapeText(PortName) + "','" + EscapeText(PersonName) + "','" + EscapeText(Destination) + "','" + EscapeText(Message) + "',#" + datetime + "#," + (Status ? "yes" : "no") + ",'" + EscapeText(IPAddress) + "')");
+                ExecuteQuery("Insert into ReportDetails(ReportId,COMPort,PersonName,Destination,Message,ReportDateTime,Status,IPAddress) Values(" + ReportID + ",'" + EscapeText(PortName) + "','" + EscapeText(PersonName) + "','" + EscapeText(Destination) + "','" + EscapeText(Message) + "',#" + AccessDate(datetime) + "#," + (Status ? "yes" : "no") + ",'" + EscapeText(IPAddress) + "')");
 
             }
             catch (Exception ex)

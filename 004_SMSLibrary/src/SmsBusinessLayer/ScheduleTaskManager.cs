@@ -44,6 +44,8 @@ namespace SmsBusinessLayer
         public DataTable GetScheduleGroupNumbers(int taskId)
         {
             GroupManager objGroupManager = new GroupManager();
+            // A new table for each task, holding the numbers of every one of its groups.
+            AllGroupNumbers = new DataTable();
             using (DataTable dtGroups = GetNewData("Select GroupId from SchedulerGroupPhoneNumbers where taskid=" + taskId))
             {
           
@@ -51,7 +53,7 @@ namespace SmsBusinessLayer
             foreach (DataRow dr in dtGroups.Rows)
             {
                
-                     AllGroupNumbers = objGroupManager.GetGroup((int)dr["GroupId"]);
+                     AllGroupNumbers.Merge(objGroupManager.GetGroup((int)dr["GroupId"]));
             }
 
 
@@ -94,13 +96,13 @@ namespace SmsBusinessLayer
         {
             // Text values pass through EscapeText so a quote in a name or message cannot end the
             // literal early.
-            ExecuteQuery("Insert into SchedulerTasks(SchedulerName,Message,IsNewTask,IsUserDefinedPort,CheckNeeded,StartingDate,FinishingDate,StartingTime,FinishingTime) Values('" + EscapeText(taskName) + "','" + EscapeText(message) + "'," + (isNewTask ? "yes" : "no") + "," + (isUserDefinedPort ? "yes" : "no") + "," + (isCheckNeeded ? "yes" : "no") + ",#" + startingDate + "#,#" + finishingDate + "#,#" + startingTime + "#,#" + finishingTime + "#)");
+            ExecuteQuery("Insert into SchedulerTasks(SchedulerName,Message,IsNewTask,IsUserDefinedPort,CheckNeeded,StartingDate,FinishingDate,StartingTime,FinishingTime) Values('" + EscapeText(taskName) + "','" + EscapeText(message) + "'," + (isNewTask ? "yes" : "no") + "," + (isUserDefinedPort ? "yes" : "no") + "," + (isCheckNeeded ? "yes" : "no") + ",#" + AccessDate(startingDate) + "#,#" + AccessDate(finishingDate) + "#,#" + AccessDate(startingTime) + "#,#" + AccessDate(finishingTime) + "#)");
             // Returns the highest TaskId, taken to be the row just inserted.
             return (int)GetScalarData("Select max(TaskId) from SchedulerTasks");
         }
         public void UpdateTask(int taskId, string taskName, string message, bool  isNewTask, bool isUserDefinedPort, bool isCheckNeeded, DateTime startingDate, DateTime finishingDate, DateTime startingTime, DateTime finishingTime)
         {
-            ExecuteQuery("Update SchedulerTasks set SchedulerName='" + EscapeText(taskName) + "',Message='" + EscapeText(message) + "',IsNewTask=" + (isNewTask ? "yes" : "no") + ",IsUserDefinedPort=" + (isUserDefinedPort ? "yes" : "no") + ",CheckNeeded=" + (isCheckNeeded ? "yes" : "no") + ",StartingDate=#" + startingDate + "#,FinishingDate=#" + finishingDate + "#,StartingTime=#" + startingTime + "#,FinishingTime=#" + finishingTime + "# Where taskId=" + taskId);
+            ExecuteQuery("Update SchedulerTasks set SchedulerName='" + EscapeText(taskName) + "',Message='" + EscapeText(message) + "',IsNewTask=" + (isNewTask ? "yes" : "no") + ",IsUserDefinedPort=" + (isUserDefinedPort ? "yes" : "no") + ",CheckNeeded=" + (isCheckNeeded ? "yes" : "no") + ",StartingDate=#" + AccessDate(startingDate) + "#,FinishingDate=#" + AccessDate(finishingDate) + "#,StartingTime=#" + AccessDate(startingTime) + "#,FinishingTime=#" + AccessDate(finishingTime) + "# Where taskId=" + taskId);
         }
 
         public void AddPhoneNumbersForTask(int taskId, DataTable dtImmediateNumbers, DataTable dtFileLocations, DataTable dtGroups)
