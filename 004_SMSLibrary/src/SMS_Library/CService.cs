@@ -249,15 +249,15 @@ namespace SMS_Library {
                     } else {
                         log.Log(CLogger.LogLevel.LOG_ERROR, "Not Connected Exception in dll (IsAlive)");
                         Disconnect();
-                        serialDriver.Close();
                     }
                 } catch (Exception ex) {
                     objclsDbUtilityLog.InsertData("Insert_ToolTip", ex.Message, DateTime.Now, clsTest.strTypeOfReport);
                     Disconnect();
-                    // Disconnect closes only a connected port, and the port was opened before
-                    // connected was set.
-                    serialDriver.Close();
                 }
+                // Disconnect closes only a connected port, and a failed Connect opened the port
+                // before connected was set.
+                if (!connected)
+                    serialDriver.Close();
             }
         }
 
