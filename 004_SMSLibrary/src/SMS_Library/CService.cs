@@ -666,6 +666,8 @@ namespace SMS_Library {
                                                     objclsDbUtilityLog.InsertData("Inser_Log", DateTime.Now, "SendMessage_CService", ex.Message);
                                                     objclsLog.Write(ex);
                                                 }
+                                                // no stale PDU of the part before: this part is not sent
+                                                pdu = "";
                                             }
                                             len = pdu.Length;
                                             len /= 2;
@@ -687,7 +689,7 @@ namespace SMS_Library {
                                                 int fld_len = (2 + smscLen) / 2;
                                                 len -= (fld_len + 1);
                                             }
-                                            refNo = atHandler.SendMessage(len, pdu, serialDriver.portName);
+                                            refNo = pdu.Length > 0 ? atHandler.SendMessage(len, pdu, serialDriver.portName) : -1;
                                             part++;
                                         }
                                         // Each multipart message gets the next reference. The
