@@ -40,7 +40,7 @@ namespace NewEngine
         public static List<CService> service = new List<CService>();
 
         /// <summary>
-        /// No longer filled: each single send builds its own list for service[0], so a second send
+        /// Not used by the single sends: each builds its own list for service[0], so a second send
         /// cannot clear or replace the message of one still being sent.
         /// </summary>
         public static List<COutgoingMessage> outmsg = new List<COutgoingMessage>();
@@ -1281,7 +1281,7 @@ namespace NewEngine
                     port.Write("AT" + "\r");
 
                     // ReadExisting returns only what has already arrived, so the phone gets a second
-                    // to answer first; with nothing arrived, it is not called (Mono's waits).
+                    // to answer first; with nothing arrived it is not called, as Mono's would block.
                     Thread.Sleep(1000);
 
                     string ssResponse = port.BytesToRead > 0 ? port.ReadExisting() : "";
