@@ -19,8 +19,8 @@ namespace mintuteSpeedometercontrol
             }
             if (disposing)
             {
-                f.Dispose();
-                f1.Dispose();
+                scaleFont.Dispose();
+                titleFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -10,8 +10,8 @@ namespace mintuteSpeedometercontrol
         double angle = 225;
         double speed = 0;
         Graphics g;
-        Font f = new Font("Times New Roman", 14, FontStyle.Bold);
-        Font f1 = new Font("Verdana", 8, FontStyle.Bold);
+        Font scaleFont = new Font("Times New Roman", 14, FontStyle.Bold);
+        Font titleFont = new Font("Verdana", 8, FontStyle.Bold);
 
         public forMin()
         {
@@ -43,7 +43,7 @@ namespace mintuteSpeedometercontrol
             // downward.
             g.TranslateTransform(Width / 2, Height / 2);
             g.FillEllipse(Brushes.WhiteSmoke, Height / -2, Height / -2, Height, Height);
-            g.DrawString("Sms/Minute", f1, Brushes.Black, -40, 70);
+            g.DrawString("Sms/Minute", titleFont, Brushes.Black, -40, 70);
             g.RotateTransform(225);
             for (int a = 0; a < 55; a++)
             {
@@ -80,7 +80,7 @@ namespace mintuteSpeedometercontrol
                 g.FillRectangle(Brushes.Black, -2, (Height / 2 - 2) * -1, 3, 25);
                 // Shifts the label left by 6 pixels per digit so it sits roughly centred on its
                 // mark.
-                g.DrawString(speedFactor.ToString(), f, Brushes.Black, speedFactor.ToString().Length * -6, Height / -2 + 25);
+                g.DrawString(speedFactor.ToString(), scaleFont, Brushes.Black, speedFactor.ToString().Length * -6, Height / -2 + 25);
                 g.RotateTransform(45f);
                 speedFactor += 10;
             }

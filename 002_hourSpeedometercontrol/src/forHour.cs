@@ -15,8 +15,8 @@ namespace hourSpeedometercontrol
         /// </summary>
         Graphics g;
         double angle=225,speed=0;
-        Font f=new Font("Times New Roman",14f,FontStyle.Bold);
-        Font f1=new Font("Verdana",8f,FontStyle.Bold);
+        Font scaleFont=new Font("Times New Roman",14f,FontStyle.Bold);
+        Font titleFont=new Font("Verdana",8f,FontStyle.Bold);
         private System.ComponentModel.IContainer components = null;
 
         public forHour()
@@ -44,7 +44,7 @@ namespace hourSpeedometercontrol
             // The face and every radius are sized from Height alone, so only the height changes
             // the scale.
             g.FillEllipse(System.Drawing.Brushes.WhiteSmoke,this.Height/-2,this.Height/-2,this.Height,this.Height);
-            g.DrawString("Sms/Hour",f1,System.Drawing.Brushes.Black,-40,70);
+            g.DrawString("Sms/Hour",titleFont,System.Drawing.Brushes.Black,-40,70);
             g.RotateTransform(225f);
             // There are 55 marks 5 degrees apart, so they cover 275 degrees starting from 225.
             for(int i=0;i<55;i++)
@@ -74,15 +74,15 @@ namespace hourSpeedometercontrol
             g.ResetTransform();
             g.TranslateTransform(this.Width/2,this.Height/2);
             g.RotateTransform(225f);
-            int v=0;
+            int speedFactor=0;
             // There are seven labels from 0 to 3000, 45 degrees apart, spanning 270 degrees. The x
             // offset of -6 per digit roughly centres each number.
             for(int i=0;i<7;i++)
             {
                 g.FillRectangle(System.Drawing.Brushes.Black,-3,((this.Height/2)-2)*-1,4,25);
-                g.DrawString(v.ToString(),f,System.Drawing.Brushes.Black,v.ToString().Length*-6,(this.Height/-2)+25);
+                g.DrawString(speedFactor.ToString(),scaleFont,System.Drawing.Brushes.Black,speedFactor.ToString().Length*-6,(this.Height/-2)+25);
                 g.RotateTransform(45f);
-                v+=500;
+                speedFactor+=500;
             }
             g.ResetTransform();
             g.TranslateTransform(this.Width/2,this.Height/2);
@@ -135,8 +135,8 @@ namespace hourSpeedometercontrol
                 {
                     components.Dispose();
                 }
-                f.Dispose();
-                f1.Dispose();
+                scaleFont.Dispose();
+                titleFont.Dispose();
             }
             base.Dispose(disposing);
         }
