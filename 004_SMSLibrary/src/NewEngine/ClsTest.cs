@@ -129,9 +129,9 @@ namespace NewEngine
 
         public static string strScheduleName;
 
-        public static double hourSpeed = new double();
+        public static double hourSpeed = 0;
 
-        public static double minSpeed = new double();
+        public static double minSpeed = 0;
 
         private int interval = 0;
 
@@ -139,15 +139,15 @@ namespace NewEngine
 
         public string strTotalSMSCount = "";
 
-        private static double speed = new double();
+        private static double speed = 0;
 
         public static bool SendingSMS = false;
         #endregion
 
         public clsTest()
         {
-            mainObj.getSpeed += new delegate11(mainObj_getSpeed);
-            mainObj.GetTotalSms_Bytes += new delegate11(mainObj_GetTotalSms_Bytes);
+            mainObj.getSpeed += new SpeedEventHandler(mainObj_getSpeed);
+            mainObj.GetTotalSms_Bytes += new SpeedEventHandler(mainObj_GetTotalSms_Bytes);
         }
 
         #region Connect Port At Start/stop
@@ -423,12 +423,12 @@ namespace NewEngine
             object[] objParam = new object[1];
             objParam[0] = strPortName;
 
-            BackgroundWorker bgwrDisConnectSingleMobile = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(backgroundWorker4_DoWork), null, null);            
+            BackgroundWorker bgwrDisConnectSingleMobile = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(DisConnectSinglePort_DoWork), null, null);            
             bgwrDisConnectSingleMobile.RunWorkerAsync(objParam);
 
         }
 
-        private void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e)// DisConnectSingleMobile
+        private void DisConnectSinglePort_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -608,7 +608,7 @@ namespace NewEngine
                     // FormatException, which SendNew does not catch.
                     FlashSMS = bool.Parse(dtSendNo.Rows[0]["FlashSMS"].ToString());
 
-                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(backgroundWorker1_DoWork), null, null);
+                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(SendListSMS_DoWork), null, null);
 
                     bgwrSendListSMS.RunWorkerAsync(objParam);
                     
@@ -625,7 +625,7 @@ namespace NewEngine
         /// Runs one phone's list on a pool thread. The list counts as finished when SendMessage
         /// returns.
         /// </summary>
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void SendListSMS_DoWork(object sender, DoWorkEventArgs e)
         {
             object[] Param = ((object[])e.Argument);
 
@@ -735,7 +735,7 @@ namespace NewEngine
 
                     FlashSMS = bool.Parse(dtSendNo.Rows[0]["FlashSMS"].ToString());
 
-                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(backgroundWorker2_DoWork), null, null);
+                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(SendDynamicListSMS_DoWork), null, null);
                     bgwrSendListSMS.RunWorkerAsync(objParam);
                     
                     RunningListCount++;
@@ -745,11 +745,9 @@ namespace NewEngine
             }
         }
 
-        private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
+        private void SendDynamicListSMS_DoWork(object sender, DoWorkEventArgs e)
         {
             object[] Param = ((object[])e.Argument);
-
-            string strPortName = Param[0].ToString();
 
             CService ser = (CService)Param[0];
 
@@ -858,7 +856,7 @@ namespace NewEngine
 
                     FlashSMS = bool.Parse(dtSendNo.Rows[0]["FlashSMS"].ToString());
 
-                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(backgroundWorker3_DoWork), null, null);
+                    BackgroundWorker bgwrSendListSMS = clsWorker.Instance.GetNewWorker(false, true, new DoWorkEventHandler(SendScheduleListSMS_DoWork), null, null);
                     bgwrSendListSMS.RunWorkerAsync(objParam);
 
                     RunningListCount++;
@@ -868,11 +866,9 @@ namespace NewEngine
             }
         }
 
-        private void backgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
+        private void SendScheduleListSMS_DoWork(object sender, DoWorkEventArgs e)
         {
             object[] Param = ((object[])e.Argument);
-
-            string strPortName = Param[0].ToString();
 
             CService ser = (CService)Param[0];
 
@@ -1299,10 +1295,7 @@ namespace NewEngine
             }
             catch (Exception ex)
             {
-
-                string strMsg = "does not exist";
-
-                if (ex.Message.Contains(strMsg))
+                if (ex.Message.Contains("does not exist"))
                 {
                     ConStatusATCommand = false;
 
@@ -1405,10 +1398,7 @@ namespace NewEngine
                     foreach (CService ser in service)
                     {
 
-                        string strCOmPort = ser.serialDriver.portName;
-
-
-                        if (strCOmPort.ToLower().Trim() == strPort.Trim().ToLower())
+                        if (ser.serialDriver.portName.ToLower().Trim() == strPort.Trim().ToLower())
                         {
 
                             // Columns are added on the first match only. If no port matches, an

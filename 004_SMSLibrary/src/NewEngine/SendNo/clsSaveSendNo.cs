@@ -26,17 +26,16 @@ namespace NewEngine.SendNo
            }
        
        }
-       object[] obj = new object[1];
        string connectionstring = clsDBUtility.ConnectionString;
        public void SaveSendNo(DataTable dtSendNo)
        {
            // Each call hands its worker an array of its own, so a second call cannot replace the
            // table a first worker has yet to read.
            object[] obj = { dtSendNo };
-           BackgroundWorker  backgroundWorker1 = clsWorker.Instance.GetNewWorker(false, true, backgroundWorker1_DoWork, null, null);
-           backgroundWorker1.RunWorkerAsync(obj);
+           BackgroundWorker  bgwrSaveSendNo = clsWorker.Instance.GetNewWorker(false, true, SaveSendNo_DoWork, null, null);
+           bgwrSaveSendNo.RunWorkerAsync(obj);
        }
-       void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+       void SaveSendNo_DoWork(object sender, DoWorkEventArgs e)
        {
            object[] argument = (object[])e.Argument;
            // The worker disposes the passed table when it is done, so the caller must not use that
