@@ -2,11 +2,11 @@ using System;
 
 namespace NewEngine
 {
-    public delegate void delegate11();
+    public delegate void SpeedEventHandler();
 
     /// <summary>
     /// Counts the messages and bytes sent and the time each took, for clsMain's speed figures. A
-    /// message is counted in the totals as it starts, since clsMain reads them before Stop1.
+    /// message is counted in the totals as it starts, since clsMain reads them before Stop.
     /// </summary>
     public class bytesCalculation
     {
@@ -28,7 +28,7 @@ namespace NewEngine
             get { lock (sync) return totalSeconds; }
         }
 
-        public void Start1(DateTime startTime, string message)
+        public void Start(DateTime startTime, string message)
         {
             lock (sync)
             {
@@ -40,9 +40,9 @@ namespace NewEngine
         }
 
         /// <summary>
-        /// Ends the message begun by Start1 and returns its bytes per second.
+        /// Ends the message begun by Start and returns its bytes per second.
         /// </summary>
-        public double Stop1(DateTime stopTime)
+        public double Stop(DateTime stopTime)
         {
             lock (sync)
             {

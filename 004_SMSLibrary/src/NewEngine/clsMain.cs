@@ -12,10 +12,10 @@ namespace NewEngine
     public class clsMain
     {
         #region events
-        public event delegate11 startEvent;
-        public event delegate11 stopEvent;
-        public event delegate11 GetTotalSms_Bytes;
-        public event delegate11 getSpeed;
+        public event SpeedEventHandler startEvent;
+        public event SpeedEventHandler stopEvent;
+        public event SpeedEventHandler GetTotalSms_Bytes;
+        public event SpeedEventHandler getSpeed;
         #endregion
 
         #region Variable Declaration
@@ -29,7 +29,7 @@ namespace NewEngine
         long No_of_bytes = 0;
         int No_Of_sms = 0;
         double average = 0;
-        string message1 = "";
+        string startMessage = "";
         #endregion
 
 
@@ -42,8 +42,8 @@ namespace NewEngine
             time.Interval = 60000;
             // The class subscribes to its own start and stop events, so outside handlers run
             // alongside these.
-            startEvent += new delegate11(clsMain_startEvent);
-            stopEvent += new delegate11(clsMain_stopEvent);
+            startEvent += new SpeedEventHandler(clsMain_startEvent);
+            stopEvent += new SpeedEventHandler(clsMain_stopEvent);
             time.Elapsed+=new System.Timers.ElapsedEventHandler(time_Elapsed);
             startBack.DoWork+=new DoWorkEventHandler(startBack_DoWork);
             stopback.DoWork+=new DoWorkEventHandler(stopback_DoWork);
@@ -128,7 +128,7 @@ namespace NewEngine
         }
         void startBack_DoWork(object sender, DoWorkEventArgs e)
         {
-            objByte.Start1(startTime,message1 );
+            objByte.Start(startTime,startMessage );
         }
         void stopback_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -139,8 +139,8 @@ namespace NewEngine
             if(NumberOfSms!=0)
                 average = objByte.TotalTime_sec/ NumberOfSms;
 
-            // The Stop1 result is narrowed to float before it is stored in a double.
-            present_byte =(float) (objByte.Stop1(stopTime));
+            // The Stop result is narrowed to float before it is stored in a double.
+            present_byte =(float) (objByte.Stop(stopTime));
             // Handlers for GetTotalSms_Bytes run on the worker thread, not on the caller's.
             OnGetTotalSms_Bytes();
             
@@ -177,10 +177,10 @@ namespace NewEngine
   
         public void start(string message)
         {
-            // startTime and message1 are set before the event so the worker reads this call's
+            // startTime and startMessage are set before the event so the worker reads this call's
             // values.
             startTime = DateTime.Now;
-            message1 = message;
+            startMessage = message;
             OnstartEvent();
             
         }
