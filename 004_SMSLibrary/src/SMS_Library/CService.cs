@@ -458,7 +458,7 @@ namespace SMS_Library {
         private void CheckMpMsgList(LinkedList<CIncomingMessage> messageList) {
             for (int i = 0; i < mpMsgList.Count; i++) {
                 List<CIncomingMessage> mpMsgs = (List<CIncomingMessage>)mpMsgList[i];
-                CIncomingMessage imsg = (CIncomingMessage)mpMsgs[0];
+                CIncomingMessage imsg = mpMsgs[0];
                 bool isComplete = false;
                 CIncomingMessage foundMsg = null;
                 // A group counts as complete only when its part count equals the total announced
@@ -471,7 +471,7 @@ namespace SMS_Library {
                     // their text to it in order.
                     for (int j = 0; j < mpMsgs.Count; j++) {
                         for (int k = 0; k < mpMsgs.Count; k++) {
-                            imsg = (CIncomingMessage)mpMsgs[k];
+                            imsg = mpMsgs[k];
                             if (imsg.mpSeqNo == (j + 1)) {
                                 if (imsg.mpSeqNo == 1) {
                                     foundMsg = imsg;
@@ -1166,26 +1166,26 @@ namespace SMS_Library {
                             }
                             if (EndSendSMS != null)
                                 EndSendSMS(this, new EndSendEventArgs(o.text));
-                            bool bl = false;
+                            bool isSend = false;
                             if (refNo >= 0) {
                                 o.refNo = refNo;
                                 o.dispatchDate = DateTime.Now;
                                 deviceInfo.Statistics.TotalOut++;
-                                bl = true;
+                                isSend = true;
                                 Interlocked.Increment(ref TotalSentMessages);
                             } else {
                                 o.dispatchDate = DateTime.MinValue; // init date
-                                bl = false;
+                                isSend = false;
                                 Interlocked.Increment(ref TotalFailedMessages);
                             }
                             // One report row is written for every message that was not blocked,
                             // whether it was sent or failed.
-                            objReportManager.AddToReport(reportID, serialDriver.portName, o.PersonName, o.recipient, o.text, DateTime.Now, bl, IPAddress);
+                            objReportManager.AddToReport(reportID, serialDriver.portName, o.PersonName, o.recipient, o.text, DateTime.Now, isSend, IPAddress);
 
                             try {
                                 if (MessageProcessed != null) {
                                     MessageProcessed(this,
-                                        new MessageProcessedEventArgs(o.index, serialDriver.portName, o.PersonName, o.recipient, DateTime.Now, bl, o.text, strTypeOfReport));
+                                        new MessageProcessedEventArgs(o.index, serialDriver.portName, o.PersonName, o.recipient, DateTime.Now, isSend, o.text, strTypeOfReport));
                                 }
                             } catch (Exception e) {
                                 log.Log(CLogger.LogLevel.LOG_ERROR, e.Message + "\r\n" + e.StackTrace);
@@ -1224,7 +1224,7 @@ namespace SMS_Library {
                 // they start from, are serialized against each other.
                 lock (WritterLock)
                 {
-                    int Field1 = objPendingManager.GetLastPendingDetailID();
+                    int lastDetailID = objPendingManager.GetLastPendingDetailID();
                     log.Log(CLogger.LogLevel.LOG_SPLINFO, "WritterLock Acquired");
                     // Remembered so that the pending list can be deleted once sending resumes from
                     // the in-memory list.
@@ -1234,7 +1234,7 @@ namespace SMS_Library {
                     {
                         // An empty person name is stored as a database null.
                         PersonName = (messageList[i].PersonName == "") ? null : messageList[i].PersonName;
-                        SendingDataTable.Rows.Add(Field1 += 1, pendingID, messageList[i].recipient, messageList[i].text,
+                        SendingDataTable.Rows.Add(lastDetailID += 1, pendingID, messageList[i].recipient, messageList[i].text,
                             PersonName,this.serialDriver.portName);
                     }
                     try
@@ -1245,8 +1245,7 @@ namespace SMS_Library {
                     {
                         log.Log(CLogger.LogLevel.LOG_ERROR, "Error when save pending list.\r\n" + e.Message + e.StackTrace);
                     }
-                    string count = SendingDataTable.Rows.Count.ToString();
-                    log.Log(CLogger.LogLevel.LOG_SPLINFO, "Pending messages saved " + count + " messages unable to send.");
+                    log.Log(CLogger.LogLevel.LOG_SPLINFO, "Pending messages saved " + SendingDataTable.Rows.Count + " messages unable to send.");
                 }
                 log.Log(CLogger.LogLevel.LOG_SPLINFO, "WritterLock Released");
             }
