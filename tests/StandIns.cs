@@ -28,7 +28,7 @@ namespace Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Start("stubs/sqlserver/tds_server.py", "--schema 004_SMSLibrary/NewBroadCaster.sql --port " + port);
+            Start("stubs/sqlserver/tds_server.py", "--schema SMSLibrary/NewBroadCaster.sql --port " + port);
             clsDBUtility.ConnectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=NewBroadCaster;User ID=sa;Password=x;Encrypt=false";
         }
 

@@ -3,12 +3,12 @@
 
 A small TDS 7.4 server on 127.0.0.1 that SqlClient (Mono's) can use: login without TLS,
 stored procedure calls (RPC) with parameters, DeriveParameters, and SqlBulkCopy into a table.
-It runs the project's own schema script (004_SMSLibrary/NewBroadCaster.sql) on SQLite: its
+It runs the project's own schema script (SMSLibrary/NewBroadCaster.sql) on SQLite: its
 CREATE TABLE statements build the tables, and each CREATE PROCEDURE body is run, statement by
 statement, with the call's parameters. Only the identity column and nvarchar(max) are translated,
 and table hints dropped (each call runs alone here).
 
-    python3 tds_server.py --schema 004_SMSLibrary/NewBroadCaster.sql --port 14330 [--db FILE]
+    python3 tds_server.py --schema SMSLibrary/NewBroadCaster.sql --port 14330 [--db FILE]
 """
 import argparse
 import datetime
